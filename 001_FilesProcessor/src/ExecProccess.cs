@@ -9,6 +9,14 @@ namespace FilesProcessor
 {
     public class ExecProccess
     {
+        /// <summary>
+        /// Run modes of MainExec that callers outside the window name; 2 runs as a service.
+        /// </summary>
+        public enum TypeProcessCicles
+        {
+            AUTOMATICO = 2
+        }
+
         private bool TMP_LOG_File_is_open;
 
         private bool _Stop_ManualMode;

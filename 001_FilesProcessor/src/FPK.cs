@@ -147,4 +147,17 @@ namespace FilesProcessor
             public string Lk5;
         }
     }
+
+    /// <summary>
+    /// Contents of the licence file: processor id, key, registered name and date of first use,
+    /// each kept as Encr2 gives it.
+    /// </summary>
+    [Serializable]
+    internal struct regStruct
+    {
+        public string Cpi;
+        public string rk;
+        public string rnm;
+        public string d1u;
+    }
 }

@@ -327,7 +327,7 @@ namespace FilesProcessor
 
             // With no service installed, the stored exit/cycle choice is restored only for mode 1.
             // Other modes always show cycle processing with the stored interval.
-            if (ServStat == FP_Service_Utils.FPServiceStatus.Uninstalled)
+            if (ServStat == FP_Service_Utils.FPServiceStatus.ServiceNotFound)
                 {
                     if (G.RunMode == 1)
                     {
@@ -435,14 +435,14 @@ namespace FilesProcessor
                 case 0:
                 case 1:
                     //unistall service
-                    if (ServStat != FP_Service_Utils.FPServiceStatus.Uninstalled)
+                    if (ServStat != FP_Service_Utils.FPServiceStatus.ServiceNotFound)
                     {
                         FPCtrl_Args+= @" -UNINSTALL_FP_SERVICE";
                     }
                     break;
                 case 2:
                     //install service
-                    if (ServStat == FP_Service_Utils.FPServiceStatus.Uninstalled)
+                    if (ServStat == FP_Service_Utils.FPServiceStatus.ServiceNotFound)
                     {
                         string BasePath, ExePath;
                         BasePath = Application.StartupPath;

@@ -535,9 +535,9 @@ namespace FilesProcessor
 	        {
 		        // Nothing and Delete return without writing TXT_Action_Final_Value, so BT_OK saves
 		        // whatever text that hidden box already holds.
-		        case (Int16)FilterAction.Nothing :
+		        case (Int16)ActionsConstVal.NOTHING :
 			        return true;
-		        case (Int16)FilterAction.Rename:
+		        case (Int16)ActionsConstVal.RENAME:
 			        sVal=TXT_Action_Rename.Text.Trim();
 			        if (sVal.Length == 0) {
 				        TXT_Action_Rename.SelectAll();
@@ -550,7 +550,7 @@ namespace FilesProcessor
 			        // BT_OK reads it.
 			        TXT_Action_Final_Value.Text = sVal;
 			        return true;
-		        case (Int16)FilterAction.Copy:
+		        case (Int16)ActionsConstVal.COPY:
 			        sVal=TXT_Action_CopyDestDir.Text.Trim();				        
 			        if (sVal.Length == 0) {
 				        TXT_Action_CopyDestDir.Focus();
@@ -569,7 +569,7 @@ namespace FilesProcessor
 			        }
 			        TXT_Action_Final_Value.Text = sVal;
 			        return true;
-		        case (Int16)FilterAction.CopyAndRename:	
+		        case (Int16)ActionsConstVal.COPY_RENAME:	
 			        sVal=TXT_Action_CopyRenDestDir.Text.Trim();
 			        if (sVal.Length == 0) {
 				        TXT_Action_CopyRenDestDir.Focus();
@@ -598,7 +598,7 @@ namespace FilesProcessor
 			        return true;
 		        
 		
-		        case (Int16)FilterAction.CopyAndRenameOriginalFile:
+		        case (Int16)ActionsConstVal.COPY_RENAME_ORIGINAL:
 			        sVal=TXT_Action_CopyRenOrigDestDir.Text.Trim();
 			        if (sVal.Length == 0) {
 				        TXT_Action_CopyRenOrigDestDir.Focus();
@@ -622,7 +622,7 @@ namespace FilesProcessor
 			        }
 			        TXT_Action_Final_Value.Text = sVal + "<>" + sVal2;
 			        return true;
-		        case (Int16)FilterAction.Move:
+		        case (Int16)ActionsConstVal.MOVE:
 			        sVal=TXT_Action_MoveDestDir.Text.Trim();
 			        if (sVal.Length == 0) {
 				        TXT_Action_MoveDestDir.Focus();
@@ -639,7 +639,7 @@ namespace FilesProcessor
 			        }
 			        TXT_Action_Final_Value.Text = sVal;
 			        return true;
-		        case (Int16)FilterAction.MoveAndRename:
+		        case (Int16)ActionsConstVal.MOVE_RENAME:
 			        sVal=TXT_Action_MoveRenDestDir.Text.Trim();
 			        if (sVal.Length == 0) {
 				        TXT_Action_MoveRenDestDir.Focus();
@@ -663,7 +663,7 @@ namespace FilesProcessor
 			        }
 			        TXT_Action_Final_Value.Text = sVal + "<>" + sVal2;
 			        return true;
-		        case (Int16)FilterAction.Delete:
+		        case (Int16)ActionsConstVal.DELETE:
 			        return true;
 	        }
 	        // Any value that matches none of the cases fails validation, and no message is shown.
@@ -751,19 +751,19 @@ namespace FilesProcessor
 
             switch (Action)
 	        {
-		        case (Int16)FilterAction.Nothing:
+		        case (Int16)ActionsConstVal.NOTHING:
 			        break;
-		        case (Int16)FilterAction.Rename:
+		        case (Int16)ActionsConstVal.RENAME:
 			        if (ShowVal) { TXT_Action_Rename.Text = Val; }
 			        PNL_Action_Rename.Visible = true;
                     PNL_IfDestFileExists.Visible = true;
 			        break;
-		        case (Int16)FilterAction.Copy:
+		        case (Int16)ActionsConstVal.COPY:
 			        if (ShowVal) { TXT_Action_CopyDestDir.Text = Val; }
 			        PNL_Action_Copy.Visible = true;
                     PNL_IfDestFileExists.Visible = true;
 			        break;
-		        case (Int16)FilterAction.CopyAndRename:
+		        case (Int16)ActionsConstVal.COPY_RENAME:
 			        if (ShowVal)
 			        {
 				        // Splits the stored "dir<>name" value at the first "<>". For example,
@@ -778,7 +778,7 @@ namespace FilesProcessor
 			        PNL_Action_CopyRen.Visible = true;
                     PNL_IfDestFileExists.Visible = true;
 			        break;
-		        case (Int16)FilterAction.CopyAndRenameOriginalFile:
+		        case (Int16)ActionsConstVal.COPY_RENAME_ORIGINAL:
 			        if (ShowVal)
 			        {
 				        int PosA=Val.IndexOf("<>");
@@ -790,12 +790,12 @@ namespace FilesProcessor
 			        PNL_Action_CopyRenOrig.Visible = true;
                     PNL_IfDestFileExists.Visible = true;
 			        break;
-		        case (Int16)FilterAction.Move:
+		        case (Int16)ActionsConstVal.MOVE:
 			        if (ShowVal) { TXT_Action_MoveDestDir.Text = Val; }
 			        PNL_Action_Move.Visible = true;
                     PNL_IfDestFileExists.Visible = true;
 			        break;
-		        case (Int16)FilterAction.MoveAndRename:
+		        case (Int16)ActionsConstVal.MOVE_RENAME:
 			        if (ShowVal)
 			        {
 				        int PosA=Val.IndexOf("<>");

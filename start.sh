@@ -1,0 +1,12 @@
+#!/usr/bin/env bash
+# Starts File Processor System's window under Mono, from the build output folder bin/:
+#   ./start.sh          the main window (after the licence or trial check)
+#   ./start.sh /conf    the configuration dialog only
+# Set DISPLAY to an X server (Xvfb will do; see README.md).
+here=$(cd "$(dirname "$0")" && pwd)
+# Mono's registry starts empty; Windows always has both Run keys that the configuration reads.
+mkdir -p "$HOME/.mono/registry/CurrentUser/software/microsoft/windows/currentversion/run" \
+  "${MONO_REGISTRY_PATH:-/etc/mono/registry}/LocalMachine/software/microsoft/windows/currentversion/run"
+# The output folder stands in for System32, where the controller finds sc.exe.
+export PATH="$here/bin:$PATH" MONO_IOMAP=all
+exec mono "$here/bin/FilesProcessor.exe" "$@"
