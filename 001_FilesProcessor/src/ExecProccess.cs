@@ -972,11 +972,11 @@ namespace FilesProcessor
             {
                 // Only operators 6 and 7 apply to contents. Any other operator returns false.
                 case 6: // Contains Key
-                    if (Result > 0)
+                    if (Result >= 0)
                         return (true);
                     return (false);
                 case 7: // Not Contains Key
-                    if (Result <= 0)
+                    if (Result < 0)
                         return (true);
                     return (false);
             }
@@ -1046,7 +1046,7 @@ namespace FilesProcessor
             if (!DestDir.EndsWith("\\"))
                 DestDir = DestDir + "\\";
 
-            TratarAppLog("INFO", 0, "Copy File to: \"" + DestDir + fileFound + "\"");
+            TratarAppLog("INFO", 0, "Copy File to: \"" + DestDir + fileFound.Name + "\"");
 
             // Verificar se o directório de destino existe
             bool DirExists = System.IO.Directory.Exists(DestDir);
@@ -1057,7 +1057,7 @@ namespace FilesProcessor
                 return (false);  // Termina execução de método.
             }
             // Verificar se o ficheiro existe no directório de destino
-            NewFileName = DestDir + fileFound;
+            NewFileName = DestDir + fileFound.Name;
             if (System.IO.File.Exists(NewFileName))
             {
                 TratarAppLog("INFO", 0, "Destination file already exists");
@@ -1531,7 +1531,7 @@ namespace FilesProcessor
 
             if (!DestDir.EndsWith("\\"))
                 DestDir = DestDir + "\\";
-            TratarAppLog("INFO", 0, "Copy File to: \"" + DestDir + fileFound + "\"");
+            TratarAppLog("INFO", 0, "Copy File to: \"" + DestDir + fileFound.Name + "\"");
 
             // Verificar se o directório de destino existe
             bool DirExists = System.IO.Directory.Exists(DestDir);
@@ -1542,7 +1542,7 @@ namespace FilesProcessor
                 return (false);  // Termina execução de método.
             }
             // Verificar se o ficheiro existe no directório de destino
-            NewFileName = DestDir + fileFound;
+            NewFileName = DestDir + fileFound.Name;
             if (System.IO.File.Exists(NewFileName))
             {
                 TratarAppLog("INFO", 0, "Destination file already exists");
@@ -1819,7 +1819,7 @@ namespace FilesProcessor
                 return (false);  // Termina execução de método.
             }
             // Verificar se o ficheiro existe no directório de destino
-            NewFileName = DestDir + fileFound;
+            NewFileName = DestDir + fileFound.Name;
             if (System.IO.File.Exists(NewFileName))
             {
                 TratarAppLog("INFO", 0, "Destination file already exists");

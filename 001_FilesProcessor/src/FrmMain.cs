@@ -93,11 +93,11 @@ namespace FilesProcessor
             Update_TSLabel_ServiceSatus();
             if (CFS.RunMode == 1) //auto
             {
-                // With ExitAfterProcessing, one cycle is launched and the app exits at once; no
+                // With ExitAfterProcessing, one cycle runs to its end and then the app exits; no
                 // timer is set up.
                 if (CFS.ExitAfterProcessing == true)
                 {
-                    this.StartCmd(1); //AutoStartMode
+                    this.ExecPrc.MainExecAutoStart(); //AutoStartMode
                     Application.Exit();
                     return;
                 }

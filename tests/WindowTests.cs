@@ -1,0 +1,126 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using static FilesProcessor.Tests.Engine;
+
+namespace FilesProcessor.Tests
+{
+    public class WindowTests
+    {
+        static string TmpLog()
+        {
+            string log = Path.Combine(Application.StartupPath, ProgramConst.TMP_LOG_FILE);
+            return File.Exists(log) ? File.ReadAllText(log) : "";
+        }
+
+        static int Runs()
+        {
+            return TmpLog().Split('\n').Count(l => l.Contains("File Processor System Engine Stopped"));
+        }
+
+        // Pumps the window's messages until 'done' or the time is up.
+        static bool Pump(Func<bool> done, int seconds)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return done();
+        }
+
+        static GlobalConfigStruct EverySecond(short runMode)
+        {
+            GlobalConfigStruct settings = Settings();
+            settings.RunMode = runMode;
+            settings.CicleProcessingInterval = CicleProcessingInterval.SECONDS;
+            settings.CicleProcessingIntervalVal = 1;
+            return settings;
+        }
+
+        [Fact]
+        public void StartRunsACycleAtOnceThenEveryIntervalUntilStop()
+        {
+            Ui.Fresh();
+            string work = Dir();
+            Save(EverySecond(0), Profile(work, ActionsConstVal.NOTHING));
+            FrmMain main = new FrmMain();
+            main.Show();
+            Ui.Click(main, "TB_Start_Click");
+            Assert.True(Pump(() => Runs() >= 1, 5));
+            Assert.Contains("MODE: Manual", TmpLog());
+            Assert.True(Pump(() => Runs() >= 3, 10));
+            Ui.Click(main, "TB_Stop_Click");
+            Pump(() => false, 1);
+            int stopped = Runs();
+            Pump(() => false, 3);
+            Assert.Equal(stopped, Runs());
+            main.Close();
+        }
+
+        [Fact]
+        public void AutoStartRunsCyclesFromLoadAndExitAfterProcessingRunsOneToItsEnd()
+        {
+            Ui.Fresh();
+            Save(EverySecond(1), Profile(Dir(), ActionsConstVal.NOTHING));
+            FrmMain main = new FrmMain();
+            main.Show();
+            Assert.True(Pump(() => Runs() >= 2, 10));
+            Assert.Contains("MODE: Auto Start", TmpLog());
+            Ui.Click(main, "TB_Stop_Click");
+            main.Close();
+
+            string work = Dir();
+            File_(work, "a.txt");
+            GlobalConfigStruct once = EverySecond(1);
+            once.ExitAfterProcessing = true;
+            Save(once, Profile(work, ActionsConstVal.DELETE));
+            File.Delete(Path.Combine(Application.StartupPath, ProgramConst.TMP_LOG_FILE));
+            new FrmMain().Show();
+            Assert.False(File.Exists(Path.Combine(work, "a.txt")));
+            Assert.Equal(1, Runs());
+        }
+
+        [Fact]
+        public void TheLogListRefreshesFollowsTheFileAndShowsDetailsWithPreviousAndNext()
+        {
+            Ui.Fresh();
+            Save(Settings(), Profile(Dir(), ActionsConstVal.NOTHING));
+            RunSaved();
+            string[] lines = File.ReadAllLines(Path.Combine(Application.StartupPath, ProgramConst.TMP_LOG_FILE));
+            FrmMain main = new FrmMain();
+            main.Show();
+            ListView list = Ui.Ctl<ListView>(main, "LV_Log");
+
+            Ui.Click(main, "TB_Log_Refresh_Click");
+            Assert.Equal(lines, list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
+            Assert.True(list.Items[lines.Length - 1].Selected);
+
+            ToolStripButton autoRefresh = (ToolStripButton)Ui.Ctl<ToolStrip>(main, "ToolBar_Log").Items["TB_Log_AutoRefresh"];
+            autoRefresh.Checked = true;
+            Ui.Click(main, "TB_Log_AutoRefresh_Click");
+            new ExecProccess().MainExec((short)ExecProccess.TypeProcessCicles.AUTOMATICO, "Tests");
+            Assert.True(Pump(() => list.Items.Count > lines.Length, 8));
+            Assert.True(list.Items[list.Items.Count - 1].Selected);
+
+            list.Items[1].Selected = true;
+            string[] shown = new string[3];
+            Ui.Run(() => Ui.Click(main, "TB_Log_Lupa_Click"), "OK", detail =>
+            {
+                TextBox text = Ui.Ctl<TextBox>(detail, "TXT_LogText");
+                shown[0] = text.Text;
+                Ui.Click(detail, "But_Next_Click");
+                shown[1] = text.Text;
+                Ui.Click(detail, "But_Prev_Click");
+                Ui.Click(detail, "But_Prev_Click");
+                shown[2] = text.Text;
+                detail.Close();
+            });
+            Assert.Equal(new[] { lines[1], lines[2], lines[0] }, shown);
+            main.Close();
+        }
+    }
+}
