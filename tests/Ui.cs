@@ -64,6 +64,7 @@ namespace FilesProcessor.Tests
         // A fresh, empty program folder state and licence folder for one test.
         public static string Fresh()
         {
+            foreach (Form f in Cast(Application.OpenForms)) f.Close();
             foreach (string f in new[] { "FPSGlb.CFG", "FPSPrf.CFG", "FPSlgtmp.FPT" })
                 File.Delete(Path.Combine(Application.StartupPath, f));
             string dir = Path.Combine(Path.GetTempPath(), "fps-test-" + Guid.NewGuid().ToString("N"));

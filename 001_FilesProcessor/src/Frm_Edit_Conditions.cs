@@ -633,7 +633,7 @@ namespace FilesProcessor
             this.TXT_ConditionValue.MaxLength = 32000;
             // Resets the time picker to midnight, which Validate_Values treats as a zero time
             // offset.
-            this.DT_time.Text = "0:0:0";
+            this.DT_time.Value = this.DT_time.Value.Date;
             this.LBL_Time_Unit.Text = "";
             this.TXT_ConditionValue.Text = "";
             if (this.CBO_ConditonValueType.SelectedValue == null)
