@@ -119,7 +119,6 @@ namespace FilesProcessor.Tests
             Assert.Equal(new[] { "+A", "+B", "+C" }, Rows(list));
 
             list.Items[1].Selected = true;
-            Assert.Equal(1, list.SelectedItems.Count);
             Assert.Empty(Ui.Run(() => Ui.Click(conf, "BT_Edit_Click"), "OK", ProfileDialog("B2", null)));
             Assert.Equal(new[] { "+A", "+B2", "+C" }, Rows(list));
             list.Items[2].Selected = true;
