@@ -7,6 +7,8 @@ here=$(cd "$(dirname "$0")" && pwd)
 # Mono's registry starts empty; Windows always has both Run keys that the configuration reads.
 mkdir -p "$HOME/.mono/registry/CurrentUser/software/microsoft/windows/currentversion/run" \
   "${MONO_REGISTRY_PATH:-/etc/mono/registry}/LocalMachine/software/microsoft/windows/currentversion/run"
-# The output folder stands in for System32, where the controller finds sc.exe.
-export PATH="$here/bin:$PATH" MONO_IOMAP=all
+# The output folder stands in for System32, where the controller finds sc.exe. The window starts
+# its companions by a path joined with "\", from whose folder Mono would not load their
+# references: MONO_PATH names it.
+export PATH="$here/bin:$PATH" MONO_PATH="$here/bin" MONO_IOMAP=all
 exec mono "$here/bin/FilesProcessor.exe" "$@"

@@ -12,13 +12,6 @@ namespace FilesProcessor.Tests
     {
         const string RunKey = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Run";
 
-        static ConfigurationTests()
-        {
-            // Windows always has both keys; start.sh makes them in Mono's empty registry.
-            Registry.CurrentUser.CreateSubKey(RunKey).Close();
-            Registry.LocalMachine.CreateSubKey(RunKey).Close();
-        }
-
         static FrmMainConfigure Open()
         {
             FrmMainConfigure conf = new FrmMainConfigure();
@@ -142,6 +135,31 @@ namespace FilesProcessor.Tests
             Assert.Equal(new[] { "C", "B2" }, saved.Skip(1).Select(p => p.Name).ToArray());
             Assert.Equal(new[] { false, true }, saved.Skip(1).Select(p => p.active).ToArray());
             Assert.Equal(new[] { "-C", "+B2" }, Rows(C<ListView>(Open(), "LViewProfiles")));
+        }
+        [Fact]
+        public void RunAsServiceAndAllUsersStartupGoThroughTheController()
+        {
+            Ui.Fresh();
+            string values = Path.Combine(Ui.Registry, "LocalMachine", "software", "microsoft", "windows", "currentversion", "run", "values.xml");
+            FrmMainConfigure conf = Open();
+            C<ComboBox>(conf, "CBO_RunMode").SelectedValue = "2";
+            C<CheckBox>(conf, "CHK_RunAtStartup").Checked = true;
+            C<RadioButton>(conf, "RB_SysStartup_AllUsers").Checked = true;
+            Assert.Equal(new[] { Msg_Text.NEED_ADMIN_RIGHTS_CONTINUE }, Ui.Run(() => Ui.Click(conf, "BT_OK_Click"), "Yes"));
+            try
+            {
+                Assert.True(Ui.Wait(() => Ui.Services().Length == 1 && File.Exists(values) && File.ReadAllText(values).Contains(Application.ExecutablePath), 20));
+                conf = Open();
+                Assert.Equal("2", C<ComboBox>(conf, "CBO_RunMode").SelectedValue);
+                C<ComboBox>(conf, "CBO_RunMode").SelectedValue = "0";
+                Ui.Run(() => Ui.Click(conf, "BT_OK_Click"), "Yes");
+                Assert.True(Ui.Wait(() => Ui.Services().Length == 0, 20));
+            }
+            finally
+            {
+                Ui.Controller("-RSEZ", "-DEL_STARTUP_ALL_USERS", "File Processor System");
+                if (Ui.Services().Length > 0) Ui.Controller("-RSEZ", "-UNINSTALL_FP_SERVICE");
+            }
         }
     }
 }

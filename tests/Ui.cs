@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -12,6 +13,21 @@ namespace FilesProcessor.Tests
     // and every message box or dialog that opens meanwhile is answered from a timer.
     static class Ui
     {
+        public static readonly string Registry = Path.Combine(Path.GetTempPath(), "fps-registry-" + Guid.NewGuid().ToString("N"));
+
+        static Ui()
+        {
+            // As start.sh sets them up: the program folder on PATH (for sc.exe) and MONO_PATH,
+            // and Windows' two Run keys; the machine registry and the service records are this
+            // run's own.
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Registry);
+            Environment.SetEnvironmentVariable("SERVICE_RECORDS_DIR", Path.Combine(Registry, "services"));
+            Environment.SetEnvironmentVariable("PATH", Application.StartupPath + ":" + Environment.GetEnvironmentVariable("PATH"));
+            Environment.SetEnvironmentVariable("MONO_PATH", Application.StartupPath);
+            Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run").Close();
+            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run").Close();
+        }
+
         // Runs act; each message box is answered with the button 'answer' and its text is
         // returned; any other dialog that opens is handed once to 'dialog'.
         public static List<string> Run(Action act, string answer = "OK", Action<Form> dialog = null)
@@ -71,6 +87,28 @@ namespace FilesProcessor.Tests
             Directory.CreateDirectory(dir);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", dir);
             return dir;
+        }
+
+        // FPSCtrl's Main, as the window starts it.
+        public static void Controller(params string[] args)
+        {
+            Type.GetType("FilesProcessorControler.Program, FPSCtrl").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { args });
+        }
+
+        public static string[] Services()
+        {
+            return System.ServiceProcess.ServiceController.GetServices().Select(s => s.ServiceName).ToArray();
+        }
+
+        public static bool Wait(Func<bool> done, int seconds)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            return done();
         }
     }
 }

@@ -20,18 +20,6 @@ namespace FilesProcessor.Tests
             return TmpLog().Split('\n').Count(l => l.Contains("File Processor System Engine Stopped"));
         }
 
-        // Pumps the window's messages until 'done' or the time is up.
-        static bool Pump(Func<bool> done, int seconds)
-        {
-            DateTime end = DateTime.Now.AddSeconds(seconds);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            return done();
-        }
-
         static GlobalConfigStruct EverySecond(short runMode)
         {
             GlobalConfigStruct settings = Settings();
@@ -50,13 +38,13 @@ namespace FilesProcessor.Tests
             FrmMain main = new FrmMain();
             main.Show();
             Ui.Click(main, "TB_Start_Click");
-            Assert.True(Pump(() => Runs() >= 1, 5));
+            Assert.True(Ui.Wait(() => Runs() >= 1, 5));
             Assert.Contains("MODE: Manual", TmpLog());
-            Assert.True(Pump(() => Runs() >= 3, 10));
+            Assert.True(Ui.Wait(() => Runs() >= 3, 10));
             Ui.Click(main, "TB_Stop_Click");
-            Pump(() => false, 1);
+            Ui.Wait(() => false, 1);
             int stopped = Runs();
-            Pump(() => false, 3);
+            Ui.Wait(() => false, 3);
             Assert.Equal(stopped, Runs());
             main.Close();
         }
@@ -68,7 +56,7 @@ namespace FilesProcessor.Tests
             Save(EverySecond(1), Profile(Dir(), ActionsConstVal.NOTHING));
             FrmMain main = new FrmMain();
             main.Show();
-            Assert.True(Pump(() => Runs() >= 2, 10));
+            Assert.True(Ui.Wait(() => Runs() >= 2, 10));
             Assert.Contains("MODE: Auto Start", TmpLog());
             Ui.Click(main, "TB_Stop_Click");
             main.Close();
@@ -103,7 +91,7 @@ namespace FilesProcessor.Tests
             autoRefresh.Checked = true;
             Ui.Click(main, "TB_Log_AutoRefresh_Click");
             new ExecProccess().MainExec((short)ExecProccess.TypeProcessCicles.AUTOMATICO, "Tests");
-            Assert.True(Pump(() => list.Items.Count > lines.Length, 8));
+            Assert.True(Ui.Wait(() => list.Items.Count > lines.Length, 8));
             Assert.True(list.Items[list.Items.Count - 1].Selected);
 
             list.Items[1].Selected = true;
