@@ -188,6 +188,8 @@ namespace FilesProcessor.Tests
             Assert.Contains("Error Reading Configuration File", RunSaved());
             Save(Settings());
             Assert.Contains("don't have any configured profiles", RunSaved());
+            // The window's modes say it in a message box instead.
+            Assert.Equal(new[] { "File Processor System don't have any configured profiles" }, Ui.Run(() => new ExecProccess().MainExecManual()));
             Profile inactive = Profile(Dir(), ActionsConstVal.NOTHING);
             inactive.active = false;
             Save(Settings(), inactive);
