@@ -37,7 +37,7 @@ namespace FilesProcessor.Tests
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
-                foreach (Form f in new List<Form>(Application.OpenForms.Count > 0 ? Cast(Application.OpenForms) : new List<Form>()))
+                foreach (Form f in Cast(Application.OpenForms))
                 {
                     if (f.GetType().Name == "MessageBoxForm")
                     {
