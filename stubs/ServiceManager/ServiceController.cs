@@ -20,8 +20,6 @@ namespace System.ServiceProcess
         StartPending = 2,
         StopPending = 3,
         Running = 4,
-        ContinuePending = 5,
-        PausePending = 6,
         Paused = 7
     }
 
@@ -166,7 +164,7 @@ namespace System.ServiceProcess
                 Console.WriteLine("[SC] DeleteService SUCCESS");
                 return 0;
             }
-            Console.WriteLine("DESCRIPTION:\n        SC is a command line program used for communicating with the Service Control Manager and services.\nUSAGE:\n        sc create [service name] binPath= <path> DisplayName= <text> start= auto\n        sc delete [service name]");
+            Console.WriteLine("USAGE: sc create NAME binPath= PATH DisplayName= TEXT start= auto | sc delete NAME");
             return 1;
         }
     }
