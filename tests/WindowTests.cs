@@ -67,7 +67,15 @@ namespace FilesProcessor.Tests
             once.ExitAfterProcessing = true;
             Save(once, Profile(work, ActionsConstVal.DELETE));
             File.Delete(Path.Combine(Application.StartupPath, ProgramConst.TMP_LOG_FILE));
-            new FrmMain().Show();
+            // As Program.Main runs it: the window's exit ends this loop and leaves nothing pending
+            // for the next test; the guard ends it if the window stays.
+            FrmMain exiting = new FrmMain();
+            bool stayed = false;
+            Timer guard = new Timer { Interval = 10000, Enabled = true };
+            guard.Tick += delegate { stayed = true; exiting.Close(); };
+            Application.Run(exiting);
+            guard.Dispose();
+            Assert.False(stayed);
             Assert.False(File.Exists(Path.Combine(work, "a.txt")));
             Assert.Equal(1, Runs());
         }
