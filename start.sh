@@ -11,4 +11,8 @@ mkdir -p "$HOME/.mono/registry/CurrentUser/software/microsoft/windows/currentver
 # its companions by a path joined with "\", from whose folder Mono would not load their
 # references: MONO_PATH names it.
 export PATH="$here/bin:$PATH" MONO_PATH="$here/bin" MONO_IOMAP=all
-exec mono "$here/bin/FilesProcessor.exe" "$@"
+# The program ends a second instance it finds by its process name. Mono names other processes
+# after the file their runtime is, so the window runs under a copy of the runtime named after the
+# program, as Windows shows it (a symbolic link would still be seen as the runtime).
+cp -u "$(readlink -f "$(command -v mono)")" "$here/bin/FilesProcessor"
+exec "$here/bin/FilesProcessor" "$here/bin/FilesProcessor.exe" "$@"

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
@@ -28,6 +29,28 @@ namespace FilesProcessor.Tests
             regStruct bad = new regStruct { Cpi = "x", rk = "", rnm = "", d1u = utils.Encr2("20xx-01-01") };
             using (Stream s = File.Create(LicenceFile(config))) new BinaryFormatter().Serialize(s, bad);
             Assert.Equal(-1, new FPK_Utils().VericicarTrial());
+        }
+
+        [Fact]
+        public void ASecondStartEndsAtOnceWhileTheFirstRuns()
+        {
+            string config = Ui.Fresh();
+            ProcessStartInfo start = new ProcessStartInfo("bash", "\"" + Path.Combine(Application.StartupPath, "..", "..", "start.sh") + "\"") { UseShellExecute = false };
+            Process first = Process.Start(start), second = null;
+            try
+            {
+                // The first has passed the instance check once it stores the trial's first use.
+                Assert.True(Ui.Wait(() => File.Exists(LicenceFile(config)), 30));
+                second = Process.Start(start);
+                Assert.True(second.WaitForExit(10000));
+                Assert.Equal(0, second.ExitCode);
+                Assert.False(first.HasExited);
+            }
+            finally
+            {
+                foreach (Process p in new[] { first, second })
+                    if (p != null && !p.HasExited) { p.Kill(); p.WaitForExit(5000); }
+            }
         }
 
         [Fact]
