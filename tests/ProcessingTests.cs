@@ -84,6 +84,7 @@ namespace FilesProcessor.Tests
             Assert.True(Matches(Cond(2, 0, 8, written.ToString("yyyy-MM-dd HH:mm:ss")), written));
             Assert.True(Matches(Cond(2, 2, 9, ""), written));
             Assert.True(Matches(Cond(2, 2, 11, "1<>00:00:00"), written));
+            Assert.True(Matches(Cond(2, 2, 11, "<>01:00:00"), written));
             Assert.False(Matches(Cond(2, 2, 11, "2<>01:00:00"), written));
             Assert.False(Matches(Cond(2, 4, 10, "0<>01:00:00"), written));
         }

@@ -775,7 +775,7 @@ namespace FilesProcessor
                     String dd = ConditionValue.Substring(0, q);
                     String hh = ConditionValue.Substring(q + 2, 8);
 
-                    ret = int.TryParse(dd, out PUM); // dd
+                    ret = int.TryParse(dd == "" ? "0" : dd, out PUM); // dd
                     if (!ret)
                         return (false);
                     ret = int.TryParse(hh.Substring(0, 2), out PQUATRO); // hh
@@ -801,7 +801,7 @@ namespace FilesProcessor
                     String dd1 = ConditionValue.Substring(0, q1);
                     String hh1 = ConditionValue.Substring(q1 + 2, 8);
 
-                    ret = int.TryParse(dd1, out PUM); // dd
+                    ret = int.TryParse(dd1 == "" ? "0" : dd1, out PUM); // dd
                     if (!ret)
                         return (false);
                     ret = int.TryParse(hh1.Substring(0, 2), out PQUATRO); // hh
