@@ -55,6 +55,12 @@ namespace FilesProcessor.Tests
                 Assert.Equal(ServiceControllerStatus.Running, new ServiceController("FPSSrv").Status);
                 Assert.True(Ui.Wait(() => File.Exists(Path.Combine(dest, "a.txt")), 20));
                 Assert.True(Ui.Wait(() => ServiceRuns() >= 2, 20));
+                // A cycle that finds no settings, and so no interval, does not end the cycles.
+                File.Delete(Path.Combine(Application.StartupPath, "FPSGlb.CFG"));
+                Assert.True(Ui.Wait(() => File.ReadAllText(Path.Combine(Application.StartupPath, ProgramConst.TMP_LOG_FILE)).Contains("Error Reading Configuration File"), 10));
+                Save(settings, Profile(work, ActionsConstVal.MOVE, dest));
+                int before = ServiceRuns();
+                Assert.True(Ui.Wait(() => ServiceRuns() > before, 10));
                 Ui.Controller("-RSEZ", "-STOP_FP_SERVICE", "File Processor System");
                 Assert.Equal(ServiceControllerStatus.Stopped, new ServiceController("FPSSrv").Status);
                 int runs = ServiceRuns();

@@ -62,13 +62,21 @@ namespace FilesProcessorService
 			// a second overlapping run.
 			TimerFPService.Enabled=false;
 
-			Exec_Processing();
-			// Reload the configuration after every run, so a new interval takes effect on the next
-			// cycle without a restart.
-			int TimerInterval=this.Load_Config();
+			try
+			{
+				Exec_Processing();
+				// Reload the configuration after every run, so a new interval takes effect on the next
+				// cycle without a restart.
+				int TimerInterval=this.Load_Config();
 			
-			TimerFPService.Interval=TimerInterval;
-			TimerFPService.Enabled=true;
+				TimerFPService.Interval=TimerInterval;
+			}
+			finally
+			{
+				// On again even when the run or the new interval fails, so the service goes on with
+				// the next cycle.
+				TimerFPService.Enabled=true;
+			}
 		}
 
 		private int Load_Config()
