@@ -45,7 +45,7 @@ namespace FilesProcessor.Tests
                 Assert.Single(Ui.Run(() => Ui.Click(conf, "BT_OK_Click")));
             }
             C<TextBox>(conf, "TXT_LogFile").Text = logs + "\\fps.log";
-            foreach (string bad in new[] { "0", "ab" })
+            foreach (string bad in new[] { "0", "-5", "ab" })
             {
                 C<TextBox>(conf, "Txt_ProcessingInterval").Text = bad;
                 Assert.Equal(new[] { "Invalid Cycle Processing Interval" }, Ui.Run(() => Ui.Click(conf, "BT_OK_Click")));

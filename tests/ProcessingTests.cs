@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using Xunit;
 using static FilesProcessor.Tests.Engine;
 
@@ -127,6 +128,7 @@ namespace FilesProcessor.Tests
             };
             Assert.Equal(new[] { "abc.txt" }, withDest(ActionsConstVal.NOTHING, ""));
             Assert.Equal(new[] { "xbc.bak" }, withDest(ActionsConstVal.RENAME, "x?*.bak"));
+            Assert.Equal(new[] { "abcd.bak" }, withDest(ActionsConstVal.RENAME, "abcd*.bak"));
             Assert.Equal(new[] { "abc.txt", "dest/abc.txt" }, withDest(ActionsConstVal.COPY, "DEST"));
             Assert.Equal(new[] { "abc.txt", "dest/xbc.bak" }, withDest(ActionsConstVal.COPY_RENAME, "DEST<>x?*.bak"));
             Assert.Equal(new[] { "xbc.old", "dest/abc.txt" }, withDest(ActionsConstVal.COPY_RENAME_ORIGINAL, "DEST<>x?*.old"));
@@ -158,6 +160,13 @@ namespace FilesProcessor.Tests
             Assert.Equal(new[] { "a-1.txt=new", "a.txt=old", "c.txt=data" }, copy(IFFileExistsConstVal.RENAME_FILE_FILENAME_N));
             Assert.Matches(@"^\d{17}-a\.txt=new$", copy(IFFileExistsConstVal.RENAME_FILE_TIMESTAMP_FILENAME)[0]);
             Assert.Matches(@"^a-\d{17}\.txt=new$", copy(IFFileExistsConstVal.RENAME_FILE_FILENAME_TIMESTAMP)[0]);
+            // A file that would replace itself, by a rename to its own name or a move to its own
+            // folder, is kept.
+            string same = Dir();
+            File_(same, "a.txt");
+            Run(Profile(same, ActionsConstVal.RENAME, "*.*", IFFileExistsConstVal.REPLACE_EXISTING_FILE));
+            Run(Profile(same, ActionsConstVal.MOVE, same, IFFileExistsConstVal.REPLACE_EXISTING_FILE));
+            Assert.Equal("data", File.ReadAllText(Path.Combine(same, "a.txt")));
         }
 
         [Fact]
@@ -180,6 +189,47 @@ namespace FilesProcessor.Tests
             Assert.Equal("c.txt logged", run(false, IFErrorOccursConstVal.IGNORE_FILE));
             Assert.Equal("c.txt logged", run(false, IFErrorOccursConstVal.IGNORE_THIS_PROFILE));
             Assert.Equal(" logged", run(false, IFErrorOccursConstVal.ABORT_PROCESSING));
+
+            // A subfolder that cannot be read is skipped as an error when files are ignored.
+            string work2 = Dir(), dest2 = Dir();
+            File_(work2, "a.txt");
+            chmod(Directory.CreateDirectory(Path.Combine(work2, "locked")).FullName, 0);
+            Profile withSubs = Profile(work2, ActionsConstVal.COPY, dest2, 1, IFErrorOccursConstVal.IGNORE_FILE);
+            withSubs.IncludSubDir = true;
+            string denied = AsOwner(() => Run(withSubs));
+            Assert.Equal(new[] { "a.txt" }, Names(dest2));
+            Assert.Contains("ERROR", denied);
+        }
+
+        [DllImport("libc")]
+        static extern int chmod(string path, uint mode);
+
+        // Linux capabilities (capget/capset, version 3): root's rights to pass file modes.
+        [StructLayout(LayoutKind.Sequential)]
+        struct CapHeader { public uint Version; public int Pid; }
+        [StructLayout(LayoutKind.Sequential)]
+        struct CapData { public uint Effective, Permitted, Inheritable; }
+        [DllImport("libc")]
+        static extern int capget(ref CapHeader header, [In, Out] CapData[] data);
+        [DllImport("libc")]
+        static extern int capset(ref CapHeader header, CapData[] data);
+
+        // Runs 'act' on this thread with folders' modes in force, as for their owner who is not
+        // root (CI runs as root, which reads every folder).
+        static string AsOwner(Func<string> act)
+        {
+            CapHeader header = new CapHeader { Version = 0x20080522 };
+            CapData[] data = new CapData[2];
+            capget(ref header, data);
+            uint effective = data[0].Effective;
+            data[0].Effective &= ~6u; // CAP_DAC_OVERRIDE, CAP_DAC_READ_SEARCH
+            capset(ref header, data);
+            try { return act(); }
+            finally
+            {
+                data[0].Effective = effective;
+                capset(ref header, data);
+            }
         }
 
         [Fact]

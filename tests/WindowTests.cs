@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using static FilesProcessor.Tests.Engine;
@@ -46,6 +47,19 @@ namespace FilesProcessor.Tests
             int stopped = Runs();
             Ui.Wait(() => false, 3);
             Assert.Equal(stopped, Runs());
+
+            // Cycles on the ten-minute fallback for a zero interval keep it after the
+            // configuration dialog closes.
+            GlobalConfigStruct zero = EverySecond(0);
+            zero.CicleProcessingIntervalVal = 0;
+            Save(zero, Profile(work, ActionsConstVal.NOTHING));
+            Ui.Click(main, "TB_Start_Click");
+            Assert.True(Ui.Wait(() => Runs() > stopped, 5));
+            Ui.Wait(() => false, 1);
+            Ui.Run(() => Ui.Click(main, "TB_Config_Click"), "OK", dialog => dialog.Close());
+            Ui.Click(main, "Timer_ExecManual_Tick");
+            Assert.Equal(600000, ((Timer)typeof(FrmMain).GetField("Timer_ExecManual", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main)).Interval);
+            Ui.Click(main, "TB_Stop_Click");
             main.Close();
         }
 
@@ -116,6 +130,16 @@ namespace FilesProcessor.Tests
                 detail.Close();
             });
             Assert.Equal(new[] { lines[1], lines[2], lines[0] }, shown);
+            main.Close();
+
+            // Auto Refresh ticking before the first run shows the log once a run writes it.
+            File.Delete(Path.Combine(Application.StartupPath, ProgramConst.TMP_LOG_FILE));
+            main = new FrmMain();
+            main.Show();
+            Ui.Click(main, "Timer_UpdateLog_Tick");
+            RunSaved();
+            Ui.Click(main, "Timer_UpdateLog_Tick");
+            Assert.NotEmpty(Ui.Ctl<ListView>(main, "LV_Log").Items);
             main.Close();
         }
     }

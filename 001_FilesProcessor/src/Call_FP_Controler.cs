@@ -27,7 +27,8 @@ namespace FilesProcessor {
 
           try
           {
-              Process.Start(oSI);
+              // Nothing waits for the controller, so its process handle is let go at once.
+              using (Process.Start(oSI)) { }
               return true;
           }
           catch (Win32Exception)

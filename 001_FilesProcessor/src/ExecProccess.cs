@@ -420,8 +420,21 @@ namespace FilesProcessor
             if (SrchOpt == SearchOption.AllDirectories)
             {
                 short rv = -1;
+                DirectoryInfo[] DIArr = new DirectoryInfo[0];
+                try
+                {
+                    DIArr = WorkDirInfo.GetDirectories();
+                }
+                catch (Exception ex)
+                {
+                    // A folder that cannot be listed follows the profile's error choice, as in
+                    // the file search above.
+                    TratarAppLog("ERROR", 0, ex.Message);
+                    if ((Err_EventAction == 3) || (Err_EventAction == 2))
+                        return (Err_EventAction);
+                }
 
-                foreach (DirectoryInfo D in WorkDirInfo.GetDirectories())
+                foreach (DirectoryInfo D in DIArr)
                 {
                     rv = -1;
                     rv = FindFilesToProcess(D, CProfile);
@@ -1201,7 +1214,11 @@ namespace FilesProcessor
             string NewFileName = "";
             string RenamedFileName = BuildNewFileName(fileFound.Name, CProfile.ActionValue);
             if (RenamedFileName.Length == 0)
+            {
+                EventOcur = 1; // Força a ocorrência de erro
+                ErMsg = "Invalid New File Name: \"" + fileFound.Name + "\"";
                 return (false);
+            }
 
             string DestDir = fileFound.DirectoryName;
             if (!DestDir.EndsWith("\\"))
@@ -1322,8 +1339,9 @@ namespace FilesProcessor
 
             try
             {
-                // MoveTo cannot overwrite, so the existing target is deleted before the move.
-                if (NoShare)
+                // MoveTo cannot overwrite, so the existing target is deleted before the move,
+                // unless it is this same file (the same name, or one differing only in case).
+                if (NoShare && String.Compare(Path.GetFullPath(NewFileName), fileFound.FullName, true) != 0)
                     System.IO.File.Delete(NewFileName);
                 fileFound.MoveTo(NewFileName);
             }
@@ -1363,7 +1381,11 @@ namespace FilesProcessor
             string NewFileName = "";
             string RenamedFileName = BuildNewFileName(fileFound.Name, RenamePatern);
             if (RenamedFileName.Length == 0)
+            {
+                EventOcur = 1; // Força a ocorrência de erro
+                ErMsg = "Invalid New File Name: \"" + fileFound.Name + "\"";
                 return (false);
+            }
 
             if (!DestDir.EndsWith("\\"))
                 DestDir = DestDir + "\\";
@@ -1522,7 +1544,11 @@ namespace FilesProcessor
 
             string NewOriginalFileName = BuildNewFileName(fileFound.Name, RenamePatern);
             if (NewOriginalFileName.Length == 0)
+            {
+                EventOcur = 1; // Força a ocorrência de erro
+                ErMsg = "Invalid New File Name: \"" + fileFound.Name + "\"";
                 return (false);
+            }
 
             string OriginalFileName_FullName = fileFound.DirectoryName;
             if (!OriginalFileName_FullName.EndsWith("\\"))
@@ -1771,7 +1797,7 @@ namespace FilesProcessor
 
             try
             {
-                if (NoShare)
+                if (NoShare && String.Compare(Path.GetFullPath(NewOriginalFullName), fileFound.FullName, true) != 0)
                     System.IO.File.Delete(NewOriginalFullName);
                 fileFound.MoveTo(NewOriginalFullName);
             }
@@ -1923,7 +1949,7 @@ namespace FilesProcessor
 
             try
             {
-                if (NoShare)
+                if (NoShare && String.Compare(Path.GetFullPath(NewFileName), fileFound.FullName, true) != 0)
                     System.IO.File.Delete(NewFileName);
                 fileFound.MoveTo(NewFileName);
             }
@@ -1961,7 +1987,11 @@ namespace FilesProcessor
             string NewFileName = "";
             string RenamedFileName = BuildNewFileName(fileFound.Name, RenamePatern);
             if (RenamedFileName.Length == 0)
+            {
+                EventOcur = 1; // Força a ocorrência de erro
+                ErMsg = "Invalid New File Name: \"" + fileFound.Name + "\"";
                 return (false);
+            }
 
             if (!DestDir.EndsWith("\\"))
                 DestDir = DestDir + "\\";
@@ -2085,7 +2115,7 @@ namespace FilesProcessor
 
             try
             {
-                if (NoShare)
+                if (NoShare && String.Compare(Path.GetFullPath(NewFileName), fileFound.FullName, true) != 0)
                     System.IO.File.Delete(NewFileName);
                 fileFound.MoveTo(NewFileName);
             }
@@ -2193,8 +2223,8 @@ namespace FilesProcessor
         {
             // Characters in the pattern are kept as they are. "?" copies the character at the same
             // position, or nothing once past the end of the source. "*" copies the rest of the
-            // source from that position and ends the pattern. For example, "ab?*" applied to
-            // "xyzw" gives "abzw".
+            // source from that position, or nothing once past its end, and ends the pattern. For
+            // example, "ab?*" applied to "xyzw" gives "abzw".
             string s = "";
             string c = "";
             for (int i = 0; i < Patern.Length; i++)
@@ -2209,7 +2239,8 @@ namespace FilesProcessor
                         s = s + c;
                         continue;
                     case "*":
-                        s = s + Str.Substring(i, Str.Length - i);
+                        if (i < Str.Length)
+                            s = s + Str.Substring(i, Str.Length - i);
                         return (s);
                 }
                 s = s + c;
@@ -2471,21 +2502,32 @@ namespace FilesProcessor
             // Escrever em ficheiro Temporario de Logs ("FPSlgtmp.FPT")
             bool TryAgain = true;
 
-            // The append is retried every second for as long as an IOException occurs, with no
-            // upper limit. Any other exception is not caught here and goes to the caller.
+            // The append is retried every second for as long as an IOException occurs, or the
+            // file is read-only while InitReadTMPFile reads it, with no upper limit. Any other
+            // exception goes to the caller. The writer is closed even when a write fails, so its
+            // own handle does not keep the next try out.
             while (TryAgain)
             {
                 try
                 {
-                    StreamWriter LogTMPFile = File.AppendText(LogFileTMP);
-                    LogTMPFile.WriteLine(LogLineStr);
-                    LogTMPFile.Flush();
-                    LogTMPFile.Close();
+                    using (StreamWriter LogTMPFile = File.AppendText(LogFileTMP))
+                    {
+                        LogTMPFile.WriteLine(LogLineStr);
+                        LogTMPFile.Flush();
+                        LogTMPFile.Close();
+                    }
 
                     TryAgain = false;
                 }
                 catch (IOException)
                 {
+                    System.Threading.Thread.Sleep(1000);
+                    continue;
+                }
+                catch (UnauthorizedAccessException)
+                {
+                    if ((File.GetAttributes(LogFileTMP) & FileAttributes.ReadOnly) == 0)
+                        throw;
                     System.Threading.Thread.Sleep(1000);
                     continue;
                 }
@@ -2514,17 +2556,19 @@ namespace FilesProcessor
 
 
             bool TryAgain = true;
-            // This uses the same one-second retry as WriteTMPFile. It returns false only when the
-            // log file name is empty or its folder does not exist, and those checks happen before
-            // any write is tried.
+            // This uses the same one-second retry on an IOException as WriteTMPFile. It returns
+            // false only when the log file name is empty or its folder does not exist, and those
+            // checks happen before any write is tried.
             while (TryAgain)
             {
                 try
                 {
-                    StreamWriter LogFile1 = File.AppendText(LogFile_aux);
-                    LogFile1.WriteLine(LogLineStr);
-                    LogFile1.Flush();
-                    LogFile1.Close();
+                    using (StreamWriter LogFile1 = File.AppendText(LogFile_aux))
+                    {
+                        LogFile1.WriteLine(LogLineStr);
+                        LogFile1.Flush();
+                        LogFile1.Close();
+                    }
 
                     TryAgain = false;
                 }

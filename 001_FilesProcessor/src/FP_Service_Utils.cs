@@ -13,28 +13,36 @@ namespace FilesProcessor
 
             ServiceController[] scServices;
             scServices = ServiceController.GetServices();
-            foreach (ServiceController scTemp in scServices)
+            // Every controller is let go once the status is known, the one asked included.
+            try
             {
-                if (scTemp.ServiceName == FP_CONTROLER_SERVICE_NAME)
+                foreach (ServiceController scTemp in scServices)
                 {
-                    ServiceController sc = new ServiceController(FP_CONTROLER_SERVICE_NAME);
-
-                    switch (sc.Status)
+                    if (scTemp.ServiceName == FP_CONTROLER_SERVICE_NAME)
                     {
-                        case ServiceControllerStatus.Running:
-                            return FPServiceStatus.Running;
-                        case ServiceControllerStatus.Stopped:
-                            return FPServiceStatus.Stopped;
-                        case ServiceControllerStatus.Paused:
-                            return FPServiceStatus.Paused;
-                        case ServiceControllerStatus.StopPending:
-                            return FPServiceStatus.Stopping;
-                        case ServiceControllerStatus.StartPending:
-                            return FPServiceStatus.Starting;
-                        default:
-                            return FPServiceStatus.Status_Changing;
+                        using (ServiceController sc = new ServiceController(FP_CONTROLER_SERVICE_NAME))
+                        switch (sc.Status)
+                        {
+                            case ServiceControllerStatus.Running:
+                                return FPServiceStatus.Running;
+                            case ServiceControllerStatus.Stopped:
+                                return FPServiceStatus.Stopped;
+                            case ServiceControllerStatus.Paused:
+                                return FPServiceStatus.Paused;
+                            case ServiceControllerStatus.StopPending:
+                                return FPServiceStatus.Stopping;
+                            case ServiceControllerStatus.StartPending:
+                                return FPServiceStatus.Starting;
+                            default:
+                                return FPServiceStatus.Status_Changing;
+                        }
                     }
                 }
+            }
+            finally
+            {
+                foreach (ServiceController scTemp in scServices)
+                    scTemp.Dispose();
             }
             return FPServiceStatus.ServiceNotFound;
         }

@@ -62,8 +62,12 @@ namespace FilesProcessor
 
             //atualiza intervalo de execução automático
             int Inv = 0;
-            // Same unit rules as PrepareTimerManual_AutoStar_Mode, but there is no zero fallback
-            // here.
+            // Same unit rules and zero fallback as PrepareTimerManual_AutoStar_Mode.
+            if (CFS.CicleProcessingIntervalVal == 0)
+            {
+                CFS.CicleProcessingInterval = 1;
+                CFS.CicleProcessingIntervalVal = 10;
+            }
             switch (CFS.CicleProcessingInterval)
             {
                 case 0: Inv = CFS.CicleProcessingIntervalVal * 1000;
@@ -298,10 +302,8 @@ namespace FilesProcessor
             bool AutoScroll = this.TB_Log_AutoScroll.Checked == true ? true : false;
             if (this.LogFile_Is_Open == false)
             {
-                // Marked open before the call, whatever InitReadTMPFile returns, so later ticks
-                // always use ReadNextTMPFile.
-                this.LogFile_Is_Open = true;
-                this.ExecPrc.InitReadTMPFile(LView, AutoScroll);
+                // Marked open only on success, so the next tick retries InitReadTMPFile.
+                if (this.ExecPrc.InitReadTMPFile(LView, AutoScroll) == true) { this.LogFile_Is_Open = true; }
             }   
             else { this.ExecPrc.ReadNextTMPFile(LView, AutoScroll); }
         }

@@ -267,12 +267,14 @@ namespace FilesProcessor
                     //Current user
                     G.RunAtSystemStartup = 1;
                 }
+                RegUSR_CRT_USR_R.Close();
             }
             else
             {
                 //All users
                 G.RunAtSystemStartup = 2;
             }
+            RegLOC_MACHN_R.Close();
             FP_Service_Utils F;
             FP_Service_Utils.FPServiceStatus ServStat;
             switch (G.RunAtSystemStartup)
@@ -351,6 +353,10 @@ namespace FilesProcessor
                 else
                 {
                     //FPService is installed
+                    // The selector shows Run as Service before the stored values are applied, as
+                    // changing it resets them.
+                    G.RunMode = 2;//Run as Service Mode
+                    this.CBO_RunMode.SelectedValue = G.RunMode.ToString();
                     RB_ExitAfterProcessing.Checked = G.ExitAfterProcessing;
                     RB_ProcessEvery.Checked = G.CicleProcessing;
                     if (RB_ProcessEvery.Checked == true)
@@ -358,7 +364,6 @@ namespace FilesProcessor
                         Txt_ProcessingInterval.Text = G.CicleProcessingIntervalVal.ToString();
                         Cbo_ProcessingInterval.SelectedIndex = G.CicleProcessingInterval;
                     }
-                    G.RunMode = 2;//Run as Service Mode
                 }
           
         }
@@ -631,6 +636,8 @@ namespace FilesProcessor
                     }
                 }//*************************
             }
+            RegLOC_MACHN_R.Close();
+            RegUSR_CRT_USR_W.Close();
 
             //run controller args if any
             if (FPCtrl_Args != "")
@@ -737,10 +744,10 @@ namespace FilesProcessor
                         {
                             Int16 i;
                             // The text box allows three characters, so the parsed value always
-                            // fits Int16. Only empty, non-numeric or zero values, or no unit
-                            // selected, are rejected.
+                            // fits Int16. Empty, non-numeric, zero or negative values, which no
+                            // timer takes, or no unit selected, are rejected.
                             Boolean IsNumber = Int16.TryParse(sInter, out i);
-                            if (IsNumber && i != 0 && Cbo_ProcessingInterval.SelectedIndex != -1)
+                            if (IsNumber && i > 0 && Cbo_ProcessingInterval.SelectedIndex != -1)
                             {
                                 break;//Valores OK!
                             }

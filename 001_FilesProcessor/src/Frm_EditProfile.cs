@@ -386,6 +386,7 @@ namespace FilesProcessor
                 Fil = FileFilter.FileFilter;
                 LViewFileFilter.Items.Add(Fil);
             }            
+            FileFilter.Dispose();
         }
 
         private void BT_FileFilterEdit_Click(object sender, EventArgs e)
@@ -412,6 +413,7 @@ namespace FilesProcessor
             {
                 LViewFileFilter.Items[LVIndex].Text = FileFilter.FileFilter;
             }
+            FileFilter.Dispose();
             
         }
 
@@ -454,6 +456,7 @@ namespace FilesProcessor
                 _Profile.FCondition[_Profile.FCondition.Count-1] = NFCon;
                 Load_LViewConditions();
             }
+            Conditions.Dispose();
         }
 
         private void BT_FConditions_Edit_Click(object sender, EventArgs e)
@@ -484,6 +487,7 @@ namespace FilesProcessor
                 _Profile.FCondition[LVIndex] = Cond;
                 Load_LViewConditions();
             }
+            Conditions.Dispose();
         }
 
         private void BT_FConditions_Del_Click(object sender, EventArgs e)

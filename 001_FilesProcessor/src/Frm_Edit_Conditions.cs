@@ -505,6 +505,8 @@ namespace FilesProcessor
                         // A zero time offset is rejected.
                         if (timeIsZero)
                         {
+                            this.DT_time.Focus();
+                            MessageBox.Show("Invalid time !", "File Processor System", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             return false;
                         }
                         this.TXT_Final_Value.Text = timeText;

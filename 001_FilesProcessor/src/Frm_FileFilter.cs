@@ -78,7 +78,7 @@ namespace FilesProcessor
 				System.Windows.Forms.MessageBox.Show("Invalid File Name Pattern","File Processor System",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Warning);				
 				return;
 			}
-			this._FileFilter=TXT_FileFilter.Text;
+			this._FileFilter=s;
 			// Cleared only here, after a valid entry, so callers should read FileFilter only when
 			// this is false.
 			this._FrmCanceled=false;
