@@ -281,7 +281,7 @@ namespace FilesProcessor
 
         private void InitializeComponent()
         {
-            ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(Frm_Edit_Conditions));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(Frm_Edit_Conditions));
             this.CBO_ConditonOperator = new ComboBox();
             this.TXT_ConditionValue = new TextBox();
             this.CBO_Conditon = new ComboBox();
@@ -421,7 +421,7 @@ namespace FilesProcessor
             base.Controls.Add(this.BT_Cancel);
             base.Controls.Add(this.BT_OK);
             base.FormBorderStyle = FormBorderStyle.FixedSingle;
-            base.Icon = (System.Drawing.Icon)componentResourceManager.GetObject("$this.Icon");
+            base.Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
             base.MaximizeBox = false;
             base.MinimizeBox = false;
             base.Name = "Frm_Edit_Conditions";
@@ -642,8 +642,8 @@ namespace FilesProcessor
             {
                 return;
             }
-            short num = Convert.ToInt16(this.CBO_ConditonValueType.SelectedValue);
-            switch (num)
+            short valueType = Convert.ToInt16(this.CBO_ConditonValueType.SelectedValue);
+            switch (valueType)
             {
                 case 0:
                     {
@@ -653,8 +653,7 @@ namespace FilesProcessor
                         this.DT_Date.Top = this.PNL_VAL_POS.Top;
                         if (ShowVal)
                         {
-                            DateTime dateTime = new DateTime(Convert.ToInt16(Val.Substring(0, 4)), Convert.ToInt16(Val.Substring(5, 2)), Convert.ToInt16(Val.Substring(8, 2)));
-                            this.DT_Date.Value = dateTime;
+                            this.DT_Date.Value = new DateTime(Convert.ToInt16(Val.Substring(0, 4)), Convert.ToInt16(Val.Substring(5, 2)), Convert.ToInt16(Val.Substring(8, 2)));
                         }
                         this.LBL_Help.Text = "Indicate Date";
                         this.LBL_Help.Visible = true;
@@ -681,7 +680,7 @@ namespace FilesProcessor
                 case 6:
                 case 7:
                     {
-                        if (num != 4)
+                        if (valueType != 4)
                         {
                             this.LBL_Time_Unit.Text = "Hours:Minutes:Seconds";
                         }
@@ -691,8 +690,7 @@ namespace FilesProcessor
                         {
                             // The date part is only a carrier. Validate_Values reads only Hour,
                             // Minute and Second from DT_time.
-                            DateTime dateTime4 = new DateTime(2000, 1, 1, Convert.ToInt16(Val.Substring(0, 2)), Convert.ToInt16(Val.Substring(3, 2)), Convert.ToInt16(Val.Substring(6, 2)));
-                            this.DT_time.Value = dateTime4;
+                            this.DT_time.Value = new DateTime(2000, 1, 1, Convert.ToInt16(Val.Substring(0, 2)), Convert.ToInt16(Val.Substring(3, 2)), Convert.ToInt16(Val.Substring(6, 2)));
                         }
                         this.LBL_Help.Text = "Indicate Time";
                         this.LBL_Help.Visible = true;
@@ -708,11 +706,11 @@ namespace FilesProcessor
                         this.PNL_Time.Top = this.PNL_VAL_POS.Top;
                         if (ShowVal)
                         {
-                            DateTime dateTime1 = new DateTime(Convert.ToInt16(Val.Substring(0, 4)), Convert.ToInt16(Val.Substring(5, 2)), Convert.ToInt16(Val.Substring(8, 2)));
+                            DateTime date = new DateTime(Convert.ToInt16(Val.Substring(0, 4)), Convert.ToInt16(Val.Substring(5, 2)), Convert.ToInt16(Val.Substring(8, 2)));
                             // "yyyy-MM-dd HH:mm:ss" holds the time at offsets 11, 14 and 17.
-                            DateTime dateTime2 = new DateTime(2000, 1, 1, Convert.ToInt16(Val.Substring(11, 2)), Convert.ToInt16(Val.Substring(14, 2)), Convert.ToInt16(Val.Substring(17, 2)));
-                            this.DT_Date.Value = dateTime1;
-                            this.DT_time.Value = dateTime2;
+                            DateTime time = new DateTime(2000, 1, 1, Convert.ToInt16(Val.Substring(11, 2)), Convert.ToInt16(Val.Substring(14, 2)), Convert.ToInt16(Val.Substring(17, 2)));
+                            this.DT_Date.Value = date;
+                            this.DT_time.Value = time;
                         }
                         this.LBL_Help.Text = "Indicate Date and Time";
                         this.LBL_Help.Visible = true;
@@ -739,9 +737,9 @@ namespace FilesProcessor
                             // The time part is the 8 characters "HH:mm:ss" right after "<>". The
                             // days part may be empty.
                             string timePart = Val.Substring(separatorIndex + 2, 8);
-                            DateTime dateTime3 = new DateTime(2000, 1, 1, Convert.ToInt16(timePart.Substring(0, 2)), Convert.ToInt16(timePart.Substring(3, 2)), Convert.ToInt16(timePart.Substring(6, 2)));
+                            DateTime time = new DateTime(2000, 1, 1, Convert.ToInt16(timePart.Substring(0, 2)), Convert.ToInt16(timePart.Substring(3, 2)), Convert.ToInt16(timePart.Substring(6, 2)));
                             this.TXT_ConditionValue.Text = days;
-                            this.DT_time.Value = dateTime3;
+                            this.DT_time.Value = time;
                         }
                         this.LBL_Help.Text = "Indicate Number of days and Number of Hours:Minutes:Seconds";
                         this.LBL_Help.Visible = true;
@@ -783,7 +781,7 @@ namespace FilesProcessor
                         {
                             this.TXT_ConditionValue.Text = Val;
                         }
-                        if (num == 16)
+                        if (valueType == 16)
                         {
                             this.LBL_Help.Text = "Indicate Text";
                         }
