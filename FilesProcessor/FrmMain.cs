@@ -44,7 +44,7 @@ namespace FilesProcessor
             //atualiza label ServiceStatus
             GlobalConfigStruct CFS = new GlobalConfigStruct();
             ConfFunctions Cf = new ConfFunctions();
-            CFS = (GlobalConfigStruct)Cf.LoadGlobalConfig(AppPath);
+            CFS = Cf.LoadGlobalConfig(AppPath);
             // TB_Stop visible means cycles are scheduled. They are stopped only when the saved
             // mode is now manual (2); otherwise they keep running and polling stays off.
             if (TB_Stop.Visible == true) //se esta em execucao e manual encerra a execucao
@@ -87,7 +87,7 @@ namespace FilesProcessor
         {
             GlobalConfigStruct CFS = new GlobalConfigStruct();
             ConfFunctions Cf = new ConfFunctions();
-            CFS = (GlobalConfigStruct)Cf.LoadGlobalConfig(AppPath);
+            CFS = Cf.LoadGlobalConfig(AppPath);
             //Minimized
             if (CFS.StartsMinimized == true)
             {
@@ -150,7 +150,7 @@ namespace FilesProcessor
             int Inv = 0;
             GlobalConfigStruct CFS = new GlobalConfigStruct();
             ConfFunctions Cf = new ConfFunctions();
-            CFS = (GlobalConfigStruct)Cf.LoadGlobalConfig(AppPath);
+            CFS = Cf.LoadGlobalConfig(AppPath);
             // A value of 0 falls back to 10 minutes (unit 1, value 10 = 600000 ms). Timer.Interval
             // rejects zero.
             if (CFS.CicleProcessingIntervalVal == 0)

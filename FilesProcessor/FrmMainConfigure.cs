@@ -395,7 +395,7 @@ namespace FilesProcessor
             if (CHK_UseLogFile.Checked == true)
             {
                 G.LogFilePath = TXT_LogFile.Text;
-                G.OneLogFilePerDay = (bool)CHK_OneLogFilePerDay.Checked;
+                G.OneLogFilePerDay = CHK_OneLogFilePerDay.Checked;
             }
             else
             {
@@ -783,9 +783,9 @@ namespace FilesProcessor
             System.Collections.ArrayList List = new System.Collections.ArrayList();           
             // Values are stored as strings and turned back into numbers with Convert.ToInt16
             // wherever the mode is read.
-            List.Add(new CB_Txt_Val(((short)0).ToString(), "Manual"));
-            List.Add(new CB_Txt_Val(((short)1).ToString(), "Auto Start File Processing"));
-            List.Add(new CB_Txt_Val(((short)2).ToString(), "Run as Service"));            
+            List.Add(new CB_Txt_Val("0", "Manual"));
+            List.Add(new CB_Txt_Val("1", "Auto Start File Processing"));
+            List.Add(new CB_Txt_Val("2", "Run as Service"));            
 
             CBO_RunMode.DisplayMember = "Txt";
             CBO_RunMode.ValueMember = "Val";

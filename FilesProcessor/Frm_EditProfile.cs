@@ -155,7 +155,7 @@ namespace FilesProcessor
                 LViewFileFilter.Items.Add("*.*");
                 // Combo values are strings, so SelectedValue must be given the string form, such
                 // as "1", for an item to be selected. A new profile starts with "Ignore File".
-                CBO_IfErrorOcurres.SelectedValue = ((short)1).ToString();
+                CBO_IfErrorOcurres.SelectedValue = IFErrorOccursConstVal.IGNORE_FILE.ToString();
                 CHK_Active.Checked = true;
                 CHK_Inc_SubDirs.Checked = false;
 
@@ -349,14 +349,14 @@ namespace FilesProcessor
             // clashing with an existing binding.
             CBO_Action.DataSource = null;
             ArrayList MyArray = new ArrayList();
-            MyArray.Add(new CB_Txt_Val(((short)0).ToString(), "Nothing"));
-            MyArray.Add(new CB_Txt_Val(((short)1).ToString(), "Rename"));
-            MyArray.Add(new CB_Txt_Val(((short)2).ToString(), "Copy"));
-            MyArray.Add(new CB_Txt_Val(((short)3).ToString(), "Copy And Rename"));
-            MyArray.Add(new CB_Txt_Val(((short)4).ToString(), "Copy And Rename Original File"));
-            MyArray.Add(new CB_Txt_Val(((short)5).ToString(), "Move"));
-            MyArray.Add(new CB_Txt_Val(((short)6).ToString(), "Move And Rename"));
-            MyArray.Add(new CB_Txt_Val(((short)7).ToString(), "Delete"));
+            MyArray.Add(new CB_Txt_Val(ActionsConstVal.NOTHING.ToString(), "Nothing"));
+            MyArray.Add(new CB_Txt_Val(ActionsConstVal.RENAME.ToString(), "Rename"));
+            MyArray.Add(new CB_Txt_Val(ActionsConstVal.COPY.ToString(), "Copy"));
+            MyArray.Add(new CB_Txt_Val(ActionsConstVal.COPY_RENAME.ToString(), "Copy And Rename"));
+            MyArray.Add(new CB_Txt_Val(ActionsConstVal.COPY_RENAME_ORIGINAL.ToString(), "Copy And Rename Original File"));
+            MyArray.Add(new CB_Txt_Val(ActionsConstVal.MOVE.ToString(), "Move"));
+            MyArray.Add(new CB_Txt_Val(ActionsConstVal.MOVE_RENAME.ToString(), "Move And Rename"));
+            MyArray.Add(new CB_Txt_Val(ActionsConstVal.DELETE.ToString(), "Delete"));
 
 			// DisplayMember and ValueMember are set before DataSource, so the binding uses them
 			// from the start. Values are short numbers as strings, from "0" to "7".
@@ -539,9 +539,9 @@ namespace FilesProcessor
 	        {
 		        // Nothing and Delete return without writing TXT_Action_Final_Value, so BT_OK saves
 		        // whatever text that hidden box already holds.
-		        case (Int16)ActionsConstVal.NOTHING :
+		        case ActionsConstVal.NOTHING:
 			        return true;
-		        case (Int16)ActionsConstVal.RENAME:
+		        case ActionsConstVal.RENAME:
 			        sVal=TXT_Action_Rename.Text.Trim();
 			        if (sVal.Length == 0) {
 				        TXT_Action_Rename.SelectAll();
@@ -554,7 +554,7 @@ namespace FilesProcessor
 			        // BT_OK reads it.
 			        TXT_Action_Final_Value.Text = sVal;
 			        return true;
-		        case (Int16)ActionsConstVal.COPY:
+		        case ActionsConstVal.COPY:
 			        sVal=TXT_Action_CopyDestDir.Text.Trim();				        
 			        if (sVal.Length == 0) {
 				        TXT_Action_CopyDestDir.Focus();
@@ -573,7 +573,7 @@ namespace FilesProcessor
 			        }
 			        TXT_Action_Final_Value.Text = sVal;
 			        return true;
-		        case (Int16)ActionsConstVal.COPY_RENAME:	
+		        case ActionsConstVal.COPY_RENAME:	
 			        sVal=TXT_Action_CopyRenDestDir.Text.Trim();
 			        if (sVal.Length == 0) {
 				        TXT_Action_CopyRenDestDir.Focus();
@@ -602,7 +602,7 @@ namespace FilesProcessor
 			        return true;
 		        
 		
-		        case (Int16)ActionsConstVal.COPY_RENAME_ORIGINAL:
+		        case ActionsConstVal.COPY_RENAME_ORIGINAL:
 			        sVal=TXT_Action_CopyRenOrigDestDir.Text.Trim();
 			        if (sVal.Length == 0) {
 				        TXT_Action_CopyRenOrigDestDir.Focus();
@@ -626,7 +626,7 @@ namespace FilesProcessor
 			        }
 			        TXT_Action_Final_Value.Text = sVal + "<>" + sVal2;
 			        return true;
-		        case (Int16)ActionsConstVal.MOVE:
+		        case ActionsConstVal.MOVE:
 			        sVal=TXT_Action_MoveDestDir.Text.Trim();
 			        if (sVal.Length == 0) {
 				        TXT_Action_MoveDestDir.Focus();
@@ -643,7 +643,7 @@ namespace FilesProcessor
 			        }
 			        TXT_Action_Final_Value.Text = sVal;
 			        return true;
-		        case (Int16)ActionsConstVal.MOVE_RENAME:
+		        case ActionsConstVal.MOVE_RENAME:
 			        sVal=TXT_Action_MoveRenDestDir.Text.Trim();
 			        if (sVal.Length == 0) {
 				        TXT_Action_MoveRenDestDir.Focus();
@@ -667,7 +667,7 @@ namespace FilesProcessor
 			        }
 			        TXT_Action_Final_Value.Text = sVal + "<>" + sVal2;
 			        return true;
-		        case (Int16)ActionsConstVal.DELETE:
+		        case ActionsConstVal.DELETE:
 			        return true;
 	        }
 	        // Any value that matches none of the cases fails validation, and no message is shown.
@@ -755,19 +755,19 @@ namespace FilesProcessor
 
             switch (Action)
 	        {
-		        case (Int16)ActionsConstVal.NOTHING:
+		        case ActionsConstVal.NOTHING:
 			        break;
-		        case (Int16)ActionsConstVal.RENAME:
+		        case ActionsConstVal.RENAME:
 			        if (ShowVal) { TXT_Action_Rename.Text = Val; }
 			        PNL_Action_Rename.Visible = true;
                     PNL_IfDestFileExists.Visible = true;
 			        break;
-		        case (Int16)ActionsConstVal.COPY:
+		        case ActionsConstVal.COPY:
 			        if (ShowVal) { TXT_Action_CopyDestDir.Text = Val; }
 			        PNL_Action_Copy.Visible = true;
                     PNL_IfDestFileExists.Visible = true;
 			        break;
-		        case (Int16)ActionsConstVal.COPY_RENAME:
+		        case ActionsConstVal.COPY_RENAME:
 			        if (ShowVal)
 			        {
 				        // Splits the stored "dir<>name" value at the first "<>". For example,
@@ -782,7 +782,7 @@ namespace FilesProcessor
 			        PNL_Action_CopyRen.Visible = true;
                     PNL_IfDestFileExists.Visible = true;
 			        break;
-		        case (Int16)ActionsConstVal.COPY_RENAME_ORIGINAL:
+		        case ActionsConstVal.COPY_RENAME_ORIGINAL:
 			        if (ShowVal)
 			        {
 				        int PosA=Val.IndexOf("<>");
@@ -794,12 +794,12 @@ namespace FilesProcessor
 			        PNL_Action_CopyRenOrig.Visible = true;
                     PNL_IfDestFileExists.Visible = true;
 			        break;
-		        case (Int16)ActionsConstVal.MOVE:
+		        case ActionsConstVal.MOVE:
 			        if (ShowVal) { TXT_Action_MoveDestDir.Text = Val; }
 			        PNL_Action_Move.Visible = true;
                     PNL_IfDestFileExists.Visible = true;
 			        break;
-		        case (Int16)ActionsConstVal.MOVE_RENAME:
+		        case ActionsConstVal.MOVE_RENAME:
 			        if (ShowVal)
 			        {
 				        int PosA=Val.IndexOf("<>");
@@ -863,9 +863,9 @@ namespace FilesProcessor
         {
             CBO_IfErrorOcurres.DataSource = null;
             ArrayList MyArray = new ArrayList();
-            MyArray.Add(new CB_Txt_Val(((short)1).ToString(), "Ignore File"));
-            MyArray.Add(new CB_Txt_Val(((short)2).ToString(), "Ignore this Profile"));
-            MyArray.Add(new CB_Txt_Val(((short)3).ToString(), "Abort Processing"));
+            MyArray.Add(new CB_Txt_Val(IFErrorOccursConstVal.IGNORE_FILE.ToString(), "Ignore File"));
+            MyArray.Add(new CB_Txt_Val(IFErrorOccursConstVal.IGNORE_THIS_PROFILE.ToString(), "Ignore this Profile"));
+            MyArray.Add(new CB_Txt_Val(IFErrorOccursConstVal.ABORT_PROCESSING.ToString(), "Abort Processing"));
 
             CBO_IfErrorOcurres.DisplayMember = "Txt";
             CBO_IfErrorOcurres.ValueMember = "Val";
@@ -880,14 +880,14 @@ namespace FilesProcessor
         {
             CBO_IfDestFileExists.DataSource = null;
             ArrayList MyArray = new ArrayList();
-            MyArray.Add(new CB_Txt_Val(((short)1).ToString(), "Ignore File"));
-            MyArray.Add(new CB_Txt_Val(((short)2).ToString(), "Ignore this Profile"));
-            MyArray.Add(new CB_Txt_Val(((short)3).ToString(), "Abort Processing"));
-            MyArray.Add(new CB_Txt_Val(((short)4).ToString(), "Replace Existing File"));
-            MyArray.Add(new CB_Txt_Val(((short)5).ToString(), "Rename TO: N-FileName.EXT"));
-            MyArray.Add(new CB_Txt_Val(((short)6).ToString(), "Rename TO: FileName-N.EXT"));
-            MyArray.Add(new CB_Txt_Val(((short)7).ToString(), "Rename TO: TIMESTAMP-FileName.EXT"));
-            MyArray.Add(new CB_Txt_Val(((short)8).ToString(), "Rename TO: FileName-TIMESTAMP.EXT"));
+            MyArray.Add(new CB_Txt_Val(IFFileExistsConstVal.IGNORE_FILE.ToString(), "Ignore File"));
+            MyArray.Add(new CB_Txt_Val(IFFileExistsConstVal.IGNORE_THIS_PROFILE.ToString(), "Ignore this Profile"));
+            MyArray.Add(new CB_Txt_Val(IFFileExistsConstVal.ABORT_PROCESSING.ToString(), "Abort Processing"));
+            MyArray.Add(new CB_Txt_Val(IFFileExistsConstVal.REPLACE_EXISTING_FILE.ToString(), "Replace Existing File"));
+            MyArray.Add(new CB_Txt_Val(IFFileExistsConstVal.RENAME_FILE_N_FILENAME.ToString(), "Rename TO: N-FileName.EXT"));
+            MyArray.Add(new CB_Txt_Val(IFFileExistsConstVal.RENAME_FILE_FILENAME_N.ToString(), "Rename TO: FileName-N.EXT"));
+            MyArray.Add(new CB_Txt_Val(IFFileExistsConstVal.RENAME_FILE_TIMESTAMP_FILENAME.ToString(), "Rename TO: TIMESTAMP-FileName.EXT"));
+            MyArray.Add(new CB_Txt_Val(IFFileExistsConstVal.RENAME_FILE_FILENAME_TIMESTAMP.ToString(), "Rename TO: FileName-TIMESTAMP.EXT"));
 
             CBO_IfDestFileExists.DisplayMember = "Txt";
             CBO_IfDestFileExists.ValueMember = "Val";
