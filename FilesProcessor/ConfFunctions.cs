@@ -161,17 +161,17 @@ namespace FilesProcessor
                 // LstProf[0].ID: -101 means the file is missing, -102 means the format or type was
                 // rejected, and -100 means any other failure.
                 LstProf.Add(new Profile());
-                LstProf[0].ID = -101;
+                LstProf[0].ID = ConfigStatusValues.FileNotFound;
             }
             catch (System.Runtime.Serialization.SerializationException)
             {
                 LstProf.Add(new Profile());
-                LstProf[0].ID = -102;
+                LstProf[0].ID = ConfigStatusValues.FileFormatError;
             }
             catch (Exception)
             {
                 LstProf.Add(new Profile());
-                LstProf[0].ID = -100;
+                LstProf[0].ID = ConfigStatusValues.FileGeneralError;
             }
             finally
             {
@@ -195,7 +195,7 @@ namespace FilesProcessor
                             
             // Returns 1 on success and -1 on failure. The user has already been shown the error,
             // so callers only need the code.
-            Int16 Ret = 1;
+            Int16 Ret = ConfigStatusValues.OK;
             System.IO.Stream stream = null;
             BinaryFormatter bf = new BinaryFormatter();
             try
@@ -210,7 +210,7 @@ namespace FilesProcessor
             {
                 Console.WriteLine("Catching exception" + SrlzEx.GetType());
                 MessageBox.Show("Error Writing Profiles Configuration File !" + '\r' + PROFILE_CONFIG_FILE, "File Processor System", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Ret = -1;
+                Ret = ConfigStatusValues.GeneralError;
             }
             finally
             {
@@ -232,7 +232,7 @@ namespace FilesProcessor
             
             // Uses the same return convention as SaveProfiles: 1 on success, -1 after an error
             // dialog.
-            Int16 Ret = 1;
+            Int16 Ret = ConfigStatusValues.OK;
             BinaryFormatter bf = new BinaryFormatter();
 
             System.IO.Stream stream = null;
@@ -246,7 +246,7 @@ namespace FilesProcessor
             {
                 Console.WriteLine("Catching exception" + SrlzEx.GetType());
                 MessageBox.Show("Error Writing Configuration File !" + '\r' + GLOBAL_CONFIG_FILE, "File Processor System", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Ret = -1;
+                Ret = ConfigStatusValues.GeneralError;
             }
             finally
             {

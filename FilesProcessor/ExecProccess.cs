@@ -217,12 +217,12 @@ namespace FilesProcessor
 
             short P_Count;
             short ctl;
-            short PErrorEvent = -1;
+            short PErrorEvent = EventsOcurreds.NONE;
 
             // P_Count comes from the header in element 0, which ReadConfigProfiles has already
             // checked, so indexes 1 through P_Count are profiles.
             P_Count = Profile_List[0].ID;
-            PErrorEvent = -1;
+            PErrorEvent = EventsOcurreds.NONE;
 
             for (ctl = 1; ctl <= P_Count; ctl++)
             {
@@ -234,9 +234,9 @@ namespace FilesProcessor
                     // stops the whole run without logging the "Stopped" line.
                     switch (PErrorEvent)
                     {
-                        case 2:
+                        case IFErrorOccursConstVal.IGNORE_THIS_PROFILE:
                             break;
-                        case 3:
+                        case IFErrorOccursConstVal.ABORT_PROCESSING:
                             return (false);
                     }
                 }
@@ -262,7 +262,7 @@ namespace FilesProcessor
                 return (CProfile.IfErrorOcurrs);
             }
 
-            short RetFunc = -1;
+            short RetFunc = EventsOcurreds.NONE;
 
             DirectoryInfo CurrentFPSDirInfo = new DirectoryInfo(wDir);
             RetFunc = FindFilesToProcess(CurrentFPSDirInfo, CProfile);
@@ -281,10 +281,10 @@ namespace FilesProcessor
         {
             bool RetVal = false;
             bool ErrOcur = false;
-            short Action_Error = -1;
+            short Action_Error = EventsOcurreds.NONE;
             string ErMsg = "";
 
-            short EventOcur = -1;
+            short EventOcur = EventsOcurreds.NONE;
             string[] FFilter = CProfile.FilesFilter;
             SearchOption SrchOpt;
             if (CProfile.IncludSubDir)
@@ -328,7 +328,7 @@ namespace FilesProcessor
 
                     // Error actions 2 (skip profile) and 3 (abort) end the search at once. Any
                     // other value skips this filter and goes on to the next one.
-                    if ((Err_EventAction == 3) || (Err_EventAction == 2))
+                    if ((Err_EventAction == IFErrorOccursConstVal.ABORT_PROCESSING) || (Err_EventAction == IFErrorOccursConstVal.IGNORE_THIS_PROFILE))
                     {
                         TratarAppLog("INFO", 0, "0 Files Processed");
                         EventOcur = Err_EventAction;
@@ -348,7 +348,7 @@ namespace FilesProcessor
                         if (ErrOcur)
                         {
                             TratarAppLog("ERROR", 0, ErMsg);
-                            if ((Err_EventAction == 3) || (Err_EventAction == 2))
+                            if ((Err_EventAction == IFErrorOccursConstVal.ABORT_PROCESSING) || (Err_EventAction == IFErrorOccursConstVal.IGNORE_THIS_PROFILE))
                             {
                                 TratarAppLog("INFO", 0, Files_Processed.ToString() + " Files Processed");
                                 EventOcur = Err_EventAction;
@@ -361,36 +361,36 @@ namespace FilesProcessor
                             ErrOcur = false;
                             ErMsg = "";
 
-                            Action_Error = -1;
+                            Action_Error = EventsOcurreds.NONE;
                             MainFilePerformAction(FO, CProfile, out Action_Error, out ErMsg);
                             // Action_Error 2 means the destination file already existed, 1 means a
                             // real error, and 0 or -1 means the action succeeded.
                             switch (Action_Error)
                             {
-                                case 2:
+                                case EventsOcurreds.FILEEXISTS:
                                     TratarAppLog("INFO", 0, ErMsg);
                                     // For IfDestFileExists values other than 2 and 3, only the
                                     // current file is skipped.
-                                    if ((DestFileExists_EventAction != 3) && (DestFileExists_EventAction != 2))
+                                    if ((DestFileExists_EventAction != IFFileExistsConstVal.ABORT_PROCESSING) && (DestFileExists_EventAction != IFFileExistsConstVal.IGNORE_THIS_PROFILE))
                                         break; // Próximo
 
                                     TratarAppLog("INFO", 0, Files_Processed.ToString() + " Files Processed");
-                                    if (DestFileExists_EventAction == 3)
-                                        EventOcur = 3;
-                                    if (DestFileExists_EventAction == 2)
-                                        EventOcur = 2;
+                                    if (DestFileExists_EventAction == IFFileExistsConstVal.ABORT_PROCESSING)
+                                        EventOcur = IFFileExistsConstVal.ABORT_PROCESSING;
+                                    if (DestFileExists_EventAction == IFFileExistsConstVal.IGNORE_THIS_PROFILE)
+                                        EventOcur = IFFileExistsConstVal.IGNORE_THIS_PROFILE;
                                     return (EventOcur);
 
-                                case 1:
+                                case EventsOcurreds.ERROR:
                                     string ErMsgAux = "";
 
                                     TratarAppLog("ERROR", 0, ErMsg);
                                     ErMsgAux = "Error Occurred: ";
-                                    if ((Err_EventAction == 3) || (Err_EventAction == 2))
+                                    if ((Err_EventAction == IFErrorOccursConstVal.ABORT_PROCESSING) || (Err_EventAction == IFErrorOccursConstVal.IGNORE_THIS_PROFILE))
                                     {
-                                        if (Err_EventAction == 3)
+                                        if (Err_EventAction == IFErrorOccursConstVal.ABORT_PROCESSING)
                                             ErMsgAux = ErMsgAux + "Abort Processing";
-                                        if (Err_EventAction == 2)
+                                        if (Err_EventAction == IFErrorOccursConstVal.IGNORE_THIS_PROFILE)
                                             ErMsgAux = ErMsgAux + "Ignore This Profile";
 
                                         TratarAppLog("INFO", 0, ErMsgAux);
@@ -403,7 +403,7 @@ namespace FilesProcessor
                                     TratarAppLog("INFO", 0, ErMsgAux);
 
                                     break;
-                                case -1:
+                                case EventsOcurreds.NONE:
                                 case 0:
                                     Files_Processed = Files_Processed + 1;
                                     TratarAppLog("INFO", 0, "File Successfully Processed");
@@ -419,7 +419,7 @@ namespace FilesProcessor
             // Processar Sub-Diretorias
             if (SrchOpt == SearchOption.AllDirectories)
             {
-                short rv = -1;
+                short rv = EventsOcurreds.NONE;
                 DirectoryInfo[] DIArr = new DirectoryInfo[0];
                 try
                 {
@@ -430,13 +430,13 @@ namespace FilesProcessor
                     // A folder that cannot be listed follows the profile's error choice, as in
                     // the file search above.
                     TratarAppLog("ERROR", 0, ex.Message);
-                    if ((Err_EventAction == 3) || (Err_EventAction == 2))
+                    if ((Err_EventAction == IFErrorOccursConstVal.ABORT_PROCESSING) || (Err_EventAction == IFErrorOccursConstVal.IGNORE_THIS_PROFILE))
                         return (Err_EventAction);
                 }
 
                 foreach (DirectoryInfo D in DIArr)
                 {
-                    rv = -1;
+                    rv = EventsOcurreds.NONE;
                     rv = FindFilesToProcess(D, CProfile);
                     // Only a positive result (2 or 3) from a subfolder stops the remaining
                     // subfolders. A -1 lets the loop go on.
@@ -471,27 +471,27 @@ namespace FilesProcessor
             {
                 switch (FFConditions[i].condition)
                 {
-                    case 0: // File Last Write Date
+                    case ConditionsConstVal.FILE_DATE: // File Last Write Date
                         TestResult = TesteFileDateCondition(fileToTest, FFConditions[i].ConditionOperator, FFConditions[i].ConditionValue, FFConditions[i].ConditionValueType);
                         if (!TestResult)
                             return (false);  // Ainda não passou o próximo teste. Logo sai fora a null terminou o teste.
                         break;
-                    case 1: // File Last Write Time
+                    case ConditionsConstVal.FILE_TIME: // File Last Write Time
                         TestResult = TesteFileTimeCondition(fileToTest, FFConditions[i].ConditionOperator, FFConditions[i].ConditionValue, FFConditions[i].ConditionValueType);
                         if (!TestResult)
                             return (false);  // Ainda não passou o próximo teste. Logo sai fora a null terminou o teste.
                         break;
-                    case 2: // File Last Write Date and Time
+                    case ConditionsConstVal.FILE_DATETIME: // File Last Write Date and Time
                         TestResult = TesteFileDateTimeCondition(fileToTest, FFConditions[i].ConditionOperator, FFConditions[i].ConditionValue, FFConditions[i].ConditionValueType);
                         if (!TestResult)
                             return (false);  // Ainda não passou o próximo teste. Logo sai fora a null terminou o teste.
                         break;
-                    case 3: // File Size
+                    case ConditionsConstVal.FILE_SIZE: // File Size
                         TestResult = TesteFileSizeCondition(fileToTest, FFConditions[i].ConditionOperator, FFConditions[i].ConditionValue, FFConditions[i].ConditionValueType);
                         if (!TestResult)
                             return (false);  // Ainda não passou o próximo teste. Logo sai fora a null terminou o teste.
                         break;
-                    case 4: // File Contents
+                    case ConditionsConstVal.FILE_CONTENTS: // File Contents
                         TestResult = TesteFileContentsCondition(fileToTest, FFConditions[i].ConditionOperator, FFConditions[i].ConditionValue, FFConditions[i].ConditionValueType, out ErrOcur_Aux, out ErMsg_Aux);
                         // Only the contents test can report an error, and its error status is
                         // passed straight up to the caller.
@@ -522,7 +522,7 @@ namespace FilesProcessor
             
             switch (ConditionValueType)
             {
-                case 0: // Date
+                case ConditionsValTypeConstVal.SPECIFIED_DATE: // Date
                     // A value type 0 string is expected in the form yyyy?mm?dd. The fixed offsets
                     // 0, 5 and 8 skip one separator character. A string shorter than 10 characters
                     // throws an exception.
@@ -540,13 +540,13 @@ namespace FilesProcessor
 
                     break;
 
-                case 1:
+                case ConditionsValTypeConstVal.CURDATE:
                     DtArm = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
                     break;
 
                 // Type 3 means that many days before today and type 2 means that many days after.
                 // For example, "7" under type 3 gives the date seven days before today at 00:00.
-                case 3:
+                case ConditionsValTypeConstVal.CURDATE_MINUS:
                     DtArm = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
 
                     ret = int.TryParse(ConditionValue, out PUM);
@@ -555,7 +555,7 @@ namespace FilesProcessor
 
                     DtArm = DtArm.AddDays(-1 * PUM);
                     break;
-                case 2:
+                case ConditionsValTypeConstVal.CURDATE_PLUS:
                     DtArm = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
 
                     ret = int.TryParse(ConditionValue, out PUM);
@@ -569,27 +569,27 @@ namespace FilesProcessor
 
             switch (ConditionOperator)
             {
-                case 0: // Igual
+                case ConditionsOperConstVal.EQUALS: // Igual
                     if (DtFichWriteAux == DtArm)
                         return (true);
                     return (false);
-                case 1: // Diferente de
+                case ConditionsOperConstVal.NOT_EQUAL: // Diferente de
                     if (DtFichWriteAux != DtArm)
                         return (true);
                     return (false);
-                case 2: // Menor do que
+                case ConditionsOperConstVal.LESS: // Menor do que
                     if (DtFichWriteAux < DtArm)
                         return (true);
                     return (false);
-                case 3: // Menor ou igual a
+                case ConditionsOperConstVal.LESS_EQUAL: // Menor ou igual a
                     if (DtFichWriteAux <= DtArm)
                         return (true);
                     return (false);
-                case 4: // Maior do que
+                case ConditionsOperConstVal.GREATER: // Maior do que
                     if (DtFichWriteAux > DtArm)
                         return (true);
                     return (false);
-                case 5: // Maior ou igual a
+                case ConditionsOperConstVal.GREATER_EQUAL: // Maior ou igual a
                     if (DtFichWriteAux >= DtArm)
                         return (true);
                     return (false);
@@ -613,7 +613,7 @@ namespace FilesProcessor
 
             switch (ConditionValueType)
             {
-                case 4: // Hours
+                case ConditionsValTypeConstVal.SPECIFIED_TIME: // Hours
                     ret = int.TryParse(ConditionValue.Substring(0, 2), out PUM);
                     if (!ret)
                         return (false);
@@ -628,13 +628,13 @@ namespace FilesProcessor
 
                     break;
 
-                case 5:
+                case ConditionsValTypeConstVal.CURTIME:
                     DtArm = new DateTime(1000, 1, 1, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
                     break;
 
                 // Adding or subtracting an offset can wrap past midnight. The comparison below
                 // uses only the hour, minute and second, so such a wrap flips the result.
-                case 7:
+                case ConditionsValTypeConstVal.CURTIME_MINUS:
                     ret = int.TryParse(ConditionValue.Substring(0, 2), out PUM);
                     if (!ret)
                         return (false);
@@ -651,7 +651,7 @@ namespace FilesProcessor
                     DtArm = DtArm.AddSeconds(-1 * PTRE);
 
                     break;
-                case 6:
+                case ConditionsValTypeConstVal.CURTIME_PLUS:
                     ret = int.TryParse(ConditionValue.Substring(0, 2), out PUM);
                     if (!ret)
                         return (false);
@@ -672,15 +672,15 @@ namespace FilesProcessor
 
             switch (ConditionOperator)
             {
-                case 0: // Igual
+                case ConditionsOperConstVal.EQUALS: // Igual
                     if ( (DtFichWriteAux.Hour == DtArm.Hour) && (DtFichWriteAux.Minute == DtArm.Minute) && (DtFichWriteAux.Second == DtArm.Second) )
                         return (true);
                     return (false);
-                case 1: // Diferente de
+                case ConditionsOperConstVal.NOT_EQUAL: // Diferente de
                     if ((DtFichWriteAux.Hour != DtArm.Hour) || (DtFichWriteAux.Minute != DtArm.Minute) || (DtFichWriteAux.Second != DtArm.Second))
                         return (true);
                     return (false);
-                case 2: // Menor do que
+                case ConditionsOperConstVal.LESS: // Menor do que
                     if (DtFichWriteAux.Hour < DtArm.Hour)
                         return (true);
                     if (DtFichWriteAux.Hour > DtArm.Hour)
@@ -692,7 +692,7 @@ namespace FilesProcessor
                     if (DtFichWriteAux.Second < DtArm.Second)
                         return (true);
                     return (false);
-                case 3: // Menor ou igual a
+                case ConditionsOperConstVal.LESS_EQUAL: // Menor ou igual a
                     if (DtFichWriteAux.Hour < DtArm.Hour)
                         return (true);
                     if (DtFichWriteAux.Hour > DtArm.Hour)
@@ -704,7 +704,7 @@ namespace FilesProcessor
                     if (DtFichWriteAux.Second <= DtArm.Second)
                         return (true);
                     return (false);
-                case 4: // Maior do que
+                case ConditionsOperConstVal.GREATER: // Maior do que
                     if (DtFichWriteAux.Hour > DtArm.Hour)
                         return (true);
                     if (DtFichWriteAux.Hour < DtArm.Hour)
@@ -716,7 +716,7 @@ namespace FilesProcessor
                     if (DtFichWriteAux.Second > DtArm.Second)
                         return (true);
                     return (false);
-                case 5: // Maior ou igual a
+                case ConditionsOperConstVal.GREATER_EQUAL: // Maior ou igual a
                     if (DtFichWriteAux.Hour > DtArm.Hour)
                         return (true);
                     if (DtFichWriteAux.Hour < DtArm.Hour)
@@ -751,7 +751,7 @@ namespace FilesProcessor
 
             switch (ConditionValueType)
             {
-                case 8: // DateTime
+                case ConditionsValTypeConstVal.SPECIFIED_DATETIME: // DateTime
                     ret = int.TryParse(ConditionValue.Substring(0, 4), out PUM); // yyyy
                     if (!ret)
                         return (false);
@@ -774,11 +774,11 @@ namespace FilesProcessor
 
                     break;
 
-                case 9:
+                case ConditionsValTypeConstVal.CURDATETIME:
                     DtArm = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
                     break;
 
-                case 11: // Date Time <> Date Time
+                case ConditionsValTypeConstVal.CURDATETIME_MINUS: // Date Time <> Date Time
                     DtArm = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
 
                     // The value has the form days<>hh:mm:ss. Exactly 8 characters are read after
@@ -807,7 +807,7 @@ namespace FilesProcessor
                     DtArm = DtArm.AddSeconds(-1 * PSEIS);                    
                     
                     break;
-                case 10: // Date Time <> Date Time
+                case ConditionsValTypeConstVal.CURDATETIME_PLUS: // Date Time <> Date Time
                     DtArm = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
 
                     int q1 = ConditionValue.IndexOf("<>");
@@ -837,27 +837,27 @@ namespace FilesProcessor
 
             switch (ConditionOperator)
             {
-                case 0: // Igual
+                case ConditionsOperConstVal.EQUALS: // Igual
                     if (DtFichWriteAux == DtArm)
                         return (true);
                     return (false);
-                case 1: // Diferente de
+                case ConditionsOperConstVal.NOT_EQUAL: // Diferente de
                     if (DtFichWriteAux != DtArm)
                         return (true);
                     return (false);
-                case 2: // Menor do que
+                case ConditionsOperConstVal.LESS: // Menor do que
                     if (DtFichWriteAux < DtArm)
                         return (true);
                     return (false);
-                case 3: // Menor ou igual a
+                case ConditionsOperConstVal.LESS_EQUAL: // Menor ou igual a
                     if (DtFichWriteAux <= DtArm)
                         return (true);
                     return (false);
-                case 4: // Maior do que
+                case ConditionsOperConstVal.GREATER: // Maior do que
                     if (DtFichWriteAux > DtArm)
                         return (true);
                     return (false);
-                case 5: // Maior ou igual a
+                case ConditionsOperConstVal.GREATER_EQUAL: // Maior ou igual a
                     if (DtFichWriteAux >= DtArm)
                         return (true);
                     return (false);
@@ -876,25 +876,25 @@ namespace FilesProcessor
             // 1024 = 5242880. A very large value overflows without any check.
             switch (ConditionValueType)
             {
-                case 12: // Bytes
+                case ConditionsValTypeConstVal.BYTES: // Bytes
                     ret = Int64.TryParse(ConditionValue, out Fsize);
                     if (!ret)
                         return (false);
                     CVal = Fsize;
                     break;
-                case 13: // KB
+                case ConditionsValTypeConstVal.KB: // KB
                     ret = Int64.TryParse(ConditionValue, out Fsize);
                     if (!ret)
                         return (false);
                     CVal = Fsize * 1024;
                     break;
-                case 14: // MB
+                case ConditionsValTypeConstVal.MB: // MB
                     ret = Int64.TryParse(ConditionValue, out Fsize);
                     if (!ret)
                         return (false);
                     CVal = Fsize * 1024 * 1024;
                     break;
-                case 15: // GB
+                case ConditionsValTypeConstVal.GB: // GB
                     ret = Int64.TryParse(ConditionValue, out Fsize);
                     if (!ret)
                         return (false);
@@ -906,27 +906,27 @@ namespace FilesProcessor
 
             switch (ConditionOperator)
             {
-                case 0: // Igual
+                case ConditionsOperConstVal.EQUALS: // Igual
                     if (Fsize_aux == CVal)
                         return (true);
                     return (false);
-                case 1: // Diferente de
+                case ConditionsOperConstVal.NOT_EQUAL: // Diferente de
                     if (Fsize_aux != CVal)
                         return (true);
                     return (false);
-                case 2: // Menor do que
+                case ConditionsOperConstVal.LESS: // Menor do que
                     if (Fsize_aux < CVal)
                         return (true);
                     return (false);
-                case 3: // Menor ou igual a
+                case ConditionsOperConstVal.LESS_EQUAL: // Menor ou igual a
                     if (Fsize_aux <= CVal)
                         return (true);
                     return (false);
-                case 4: // Maior do que
+                case ConditionsOperConstVal.GREATER: // Maior do que
                     if (Fsize_aux > CVal)
                         return (true);
                     return (false);
-                case 5: // Maior ou igual a
+                case ConditionsOperConstVal.GREATER_EQUAL: // Maior ou igual a
                     if (Fsize_aux >= CVal)
                         return (true);
                     return (false);
@@ -945,10 +945,10 @@ namespace FilesProcessor
 
             switch (ConditionValueType)
             {
-                case 16: // As ASCII Characters
+                case ConditionsValTypeConstVal.TEXT: // As ASCII Characters
                     PChave = ConditionValue;
                     break;
-                case 17: // As list of ASCII Characters ID´s
+                case ConditionsValTypeConstVal.ASCII: // As list of ASCII Characters ID´s
                     // The value is a list of character codes separated by ';', each from 0 to 255.
                     // For example, "65;66" becomes the key "AB". Any entry that is not a number or
                     // is out of range means no match.
@@ -984,11 +984,11 @@ namespace FilesProcessor
             switch (ConditionOperator)
             {
                 // Only operators 6 and 7 apply to contents. Any other operator returns false.
-                case 6: // Contains Key
+                case ConditionsOperConstVal.FILE_CONTAIN: // Contains Key
                     if (Result >= 0)
                         return (true);
                     return (false);
-                case 7: // Not Contains Key
+                case ConditionsOperConstVal.FILE_NOT_CONTAIN: // Not Contains Key
                     if (Result < 0)
                         return (true);
                     return (false);
@@ -1002,7 +1002,7 @@ namespace FilesProcessor
         /// </summary>
         bool MainFilePerformAction(FileInfo fileFound, Profile CProfile, out short EventOcur, out string ErMsg)
         {
-            EventOcur = -1;
+            EventOcur = EventsOcurreds.NONE;
             ErMsg = "";
             bool RetF = false;
 
@@ -1010,28 +1010,28 @@ namespace FilesProcessor
 
             switch (CProfile.Action)
             {
-                case 0: // Nenhuma
+                case ActionsConstVal.NOTHING: // Nenhuma
                     TratarAppLog("INFO", 0, "No Action Performed");
                     return (true);
-                case 1: // Rename
+                case ActionsConstVal.RENAME: // Rename
                     RetF = FilePerformAction_Rename(fileFound, CProfile, out EventOcur, out ErMsg);
                     return (RetF);
-                case 2: // Copy
+                case ActionsConstVal.COPY: // Copy
                     RetF = FilePerformAction_Copy(fileFound, CProfile, out EventOcur, out ErMsg);
                     return (RetF);
-                case 3: // Copy + Rename
+                case ActionsConstVal.COPY_RENAME: // Copy + Rename
                     RetF = FilePerformAction_Copy_Rename(fileFound, CProfile, out EventOcur, out ErMsg);
                     return (RetF);
-                case 4: // Copy + Rename + Original
+                case ActionsConstVal.COPY_RENAME_ORIGINAL: // Copy + Rename + Original
                     RetF = FilePerformAction_Copy_Rename_Original(fileFound, CProfile, out EventOcur, out ErMsg);
                     return (RetF);
-                case 5: // Move
+                case ActionsConstVal.MOVE: // Move
                     RetF = FilePerformAction_Move(fileFound, CProfile, out EventOcur, out ErMsg);
                     return (RetF);
-                case 6: // Move + Rename
+                case ActionsConstVal.MOVE_RENAME: // Move + Rename
                     RetF = FilePerformAction_Move_Rename(fileFound, CProfile, out EventOcur, out ErMsg);
                     return (RetF);
-                case 7: // Delete
+                case ActionsConstVal.DELETE: // Delete
                     RetF = FilePerformAction_Delete(fileFound, CProfile, out EventOcur, out ErMsg);
                     return (RetF);
             }
@@ -1045,7 +1045,7 @@ namespace FilesProcessor
         /// <returns>bool</returns>
         private bool FilePerformAction_Copy(FileInfo fileFound, Profile CProfile, out short EventOcur, out string ErMsg)
         {
-            EventOcur = -1;  // Sem erros, faça o q é suposto e depois retorna a acção a fazer em caso de ocorrer evento se esse for o caso
+            EventOcur = EventsOcurreds.NONE;  // Sem erros, faça o q é suposto e depois retorna a acção a fazer em caso de ocorrer evento se esse for o caso
             ErMsg = "";  // Sem Mensagem de Erro. Preenche se necessário acima.
 
             string NewFileName = "";
@@ -1065,7 +1065,7 @@ namespace FilesProcessor
             bool DirExists = System.IO.Directory.Exists(DestDir);
             if (!DirExists)
             {
-                EventOcur = 1; // Força a ocorrência de erro
+                EventOcur = EventsOcurreds.ERROR; // Força a ocorrência de erro
                 ErMsg = "Invalid Destination Directory:\" " + DestDir + "\"";
                 return (false);  // Termina execução de método.
             }
@@ -1084,25 +1084,25 @@ namespace FilesProcessor
                                 //6: Create New Name With Extension
                                 //7: Create New Name and TimeStamp
                                 //8: Create New Name With Extension and TimeStamp
-                    case 3:  // Abort Process
-                            EventOcur = 2;  // Força a ocorrência de evento
+                    case IFFileExistsConstVal.ABORT_PROCESSING:  // Abort Process
+                            EventOcur = EventsOcurreds.FILEEXISTS;  // Força a ocorrência de evento
                             ErMsg = "Abort Processing";
                             return (false); // Termina execução de método.
-                    case 1: //Ignore File
-                        EventOcur = 2;  // Força a ocorrência de evento
+                    case IFFileExistsConstVal.IGNORE_FILE: //Ignore File
+                        EventOcur = EventsOcurreds.FILEEXISTS;  // Força a ocorrência de evento
                         ErMsg = "Ignore File";
                         return (false);
-                    case 2:  // Ignore Profile
-                        EventOcur = 2;  // Força a ocorrência de evento
+                    case IFFileExistsConstVal.IGNORE_THIS_PROFILE:  // Ignore Profile
+                        EventOcur = EventsOcurreds.FILEEXISTS;  // Força a ocorrência de evento
                         ErMsg = "Ignore This Profile";
                         return (false);
-                    case 4: // Replace Old File
+                    case IFFileExistsConstVal.REPLACE_EXISTING_FILE: // Replace Old File
                         // "Replace" sets the overwrite flag that CopyTo uses. The move actions
                         // delete the old target first instead.
                         NoShare = true;
                         TratarAppLog("INFO", 0, "Replaces Existing File");
                         break;
-                    case 5: // Create New Name
+                    case IFFileExistsConstVal.RENAME_FILE_N_FILENAME: // Create New Name
                         do
                         {
                             i = i + 1;
@@ -1114,7 +1114,7 @@ namespace FilesProcessor
                         while (System.IO.File.Exists(NewFileName));
                         TratarAppLog("INFO", 0, "Copy File With New Name: \"" + NewFileNamePart + "\"");
                         break;
-                    case 6: // Create New Name With Extension
+                    case IFFileExistsConstVal.RENAME_FILE_FILENAME_N: // Create New Name With Extension
                         NewFileNameExt = fileFound.Extension;
                         NewFileNameIde = fileFound.Name;
                         NewFileNameIde = NewFileNameIde.Substring(0, NewFileNameIde.Length - NewFileNameExt.Length);
@@ -1130,7 +1130,7 @@ namespace FilesProcessor
                         TratarAppLog("INFO", 0, "Copy File With New Name: \"" + NewFileNamePart + "\"");
                         break;
 
-                    case 7: // Create New Name With Extension And TimeStamp
+                    case IFFileExistsConstVal.RENAME_FILE_TIMESTAMP_FILENAME: // Create New Name With Extension And TimeStamp
                         string tmsp;
 
                         // The timestamp is built with no separator, to the millisecond, for
@@ -1152,7 +1152,7 @@ namespace FilesProcessor
                         TratarAppLog("INFO", 0, "Copy File With New Name: \"" + NewFileNamePart + "\"");
 
                         break;
-                    case 8:
+                    case IFFileExistsConstVal.RENAME_FILE_FILENAME_TIMESTAMP:
                         // Create New Name With Extension And TimeStamp
 
                         NewFileNameExt = fileFound.Extension;
@@ -1187,7 +1187,7 @@ namespace FilesProcessor
             }
             catch (Exception exc)
             {
-                EventOcur = 1; // Força a ocorrência de erro.
+                EventOcur = EventsOcurreds.ERROR; // Força a ocorrência de erro.
                 ErMsg = exc.Message;
                 return (false);  // Termina execução de método.
             }
@@ -1201,7 +1201,7 @@ namespace FilesProcessor
         /// <returns>bool</returns>
         private bool FilePerformAction_Rename(FileInfo fileFound, Profile CProfile, out short EventOcur, out string ErMsg)
         {
-            EventOcur = -1;  // Sem erros, faça o q é suposto e depois retorna a acção a fazer em caso de ocorrer evento se esse for o caso
+            EventOcur = EventsOcurreds.NONE;  // Sem erros, faça o q é suposto e depois retorna a acção a fazer em caso de ocorrer evento se esse for o caso
             ErMsg = "";  // Sem Mensagem de Erro. Preenche se necessário acima.
 
             string NewFileNamePart = "";
@@ -1215,7 +1215,7 @@ namespace FilesProcessor
             string RenamedFileName = BuildNewFileName(fileFound.Name, CProfile.ActionValue);
             if (RenamedFileName.Length == 0)
             {
-                EventOcur = 1; // Força a ocorrência de erro
+                EventOcur = EventsOcurreds.ERROR; // Força a ocorrência de erro
                 ErMsg = "Invalid New File Name: \"" + fileFound.Name + "\"";
                 return (false);
             }
@@ -1244,23 +1244,23 @@ namespace FilesProcessor
                                 //6: Create New Name With Extension
                                 //7: Create New Name and TimeStamp
                                 //8: Create New Name With Extension and TimeStamp
-                    case 3:  // Abort Process
-                            EventOcur = 2;  // Força a ocorrência de evento
+                    case IFFileExistsConstVal.ABORT_PROCESSING:  // Abort Process
+                            EventOcur = EventsOcurreds.FILEEXISTS;  // Força a ocorrência de evento
                             ErMsg = "Abort Processing";
                             return (false); // Termina execução de método.
-                    case 1: // Ignore File
-                        EventOcur = 2;  // Força a ocorrência de evento
+                    case IFFileExistsConstVal.IGNORE_FILE: // Ignore File
+                        EventOcur = EventsOcurreds.FILEEXISTS;  // Força a ocorrência de evento
                         ErMsg = "Ignore File";
                         return (false);
-                    case 2:  // Ignore Profile
-                        EventOcur = 2;  // Força a ocorrência de evento
+                    case IFFileExistsConstVal.IGNORE_THIS_PROFILE:  // Ignore Profile
+                        EventOcur = EventsOcurreds.FILEEXISTS;  // Força a ocorrência de evento
                         ErMsg = "Ignore This Profile";
                         return (false);
-                    case 4: // Replace Old File
+                    case IFFileExistsConstVal.REPLACE_EXISTING_FILE: // Replace Old File
                         NoShare = true;
                         TratarAppLog("INFO", 0, "Replaces Existing File");
                         break;
-                    case 5: // Create New Name
+                    case IFFileExistsConstVal.RENAME_FILE_N_FILENAME: // Create New Name
                         do
                         {
                             i = i + 1;
@@ -1270,7 +1270,7 @@ namespace FilesProcessor
                         while (System.IO.File.Exists(NewFileName));
                         TratarAppLog("INFO", 0, "New File Name: \"" + NewFileNamePart + "\"");
                         break;
-                    case 6: // Create New Name With Extension
+                    case IFFileExistsConstVal.RENAME_FILE_FILENAME_N: // Create New Name With Extension
 
                         // The name is split at the first dot, unlike fileFound.Extension, which
                         // uses the last one. For example, a.b.txt gives "a" and "b.txt".
@@ -1290,7 +1290,7 @@ namespace FilesProcessor
                         TratarAppLog("INFO", 0, "New File Name: \"" + NewFileNamePart + "\"");
                          break;
 
-                    case 7: // Create New Name With Extension And TimeStamp
+                    case IFFileExistsConstVal.RENAME_FILE_TIMESTAMP_FILENAME: // Create New Name With Extension And TimeStamp
                         string tmsp;
 
                         tmsp = BuildTimeStampString(DateTime.Now, "");
@@ -1308,7 +1308,7 @@ namespace FilesProcessor
 
                         TratarAppLog("INFO", 0, "New File Name: \"" + NewFileNamePart + "\"");
                         break;
-                    case 8:
+                    case IFFileExistsConstVal.RENAME_FILE_FILENAME_TIMESTAMP:
                         // Create New Name With Extension And TimeStamp
 
                         q = RenamedFileName.IndexOf(".");
@@ -1347,7 +1347,7 @@ namespace FilesProcessor
             }
             catch (Exception exc)
             {
-                EventOcur = 1; // Força a ocorrência de erro.
+                EventOcur = EventsOcurreds.ERROR; // Força a ocorrência de erro.
                 ErMsg = exc.Message;
                 return (false);  // Termina execução de método.
             }
@@ -1362,7 +1362,7 @@ namespace FilesProcessor
         /// <returns>bool</returns>
         private bool FilePerformAction_Copy_Rename(FileInfo fileFound, Profile CProfile, out short EventOcur, out string ErMsg)
         {
-            EventOcur = -1;  // Sem erros, faça o q é suposto e depois retorna a acção a fazer em caso de ocorrer evento se esse for o caso
+            EventOcur = EventsOcurreds.NONE;  // Sem erros, faça o q é suposto e depois retorna a acção a fazer em caso de ocorrer evento se esse for o caso
             ErMsg = "";  // Sem Mensagem de Erro. Preenche se necessário acima.
 
             string NewFileNamePart = "";
@@ -1382,7 +1382,7 @@ namespace FilesProcessor
             string RenamedFileName = BuildNewFileName(fileFound.Name, RenamePatern);
             if (RenamedFileName.Length == 0)
             {
-                EventOcur = 1; // Força a ocorrência de erro
+                EventOcur = EventsOcurreds.ERROR; // Força a ocorrência de erro
                 ErMsg = "Invalid New File Name: \"" + fileFound.Name + "\"";
                 return (false);
             }
@@ -1395,7 +1395,7 @@ namespace FilesProcessor
             bool DirExists = System.IO.Directory.Exists(DestDir);
             if (!DirExists)
             {
-                EventOcur = 1; // Força a ocorrência de erro
+                EventOcur = EventsOcurreds.ERROR; // Força a ocorrência de erro
                 ErMsg = "Invalid Destination Directory:\" " + DestDir + "\"";
                 return (false);  // Termina execução de método.
             }
@@ -1415,23 +1415,23 @@ namespace FilesProcessor
                                 //6: Create New Name With Extension
                                 //7: Create New Name and TimeStamp
                                 //8: Create New Name With Extension and TimeStamp
-                    case 3:  // Abort Process
-                            EventOcur = 2;  // Força a ocorrência de evento
+                    case IFFileExistsConstVal.ABORT_PROCESSING:  // Abort Process
+                            EventOcur = EventsOcurreds.FILEEXISTS;  // Força a ocorrência de evento
                             ErMsg = "Abort Processing";
                             return (false); // Termina execução de método.
-                    case 1: // Ignore File
-                        EventOcur = 2;  // Força a ocorrência de evento
+                    case IFFileExistsConstVal.IGNORE_FILE: // Ignore File
+                        EventOcur = EventsOcurreds.FILEEXISTS;  // Força a ocorrência de evento
                         ErMsg = "Ignore File";
                         return (false);
-                    case 2:  // Ignore Profile
-                        EventOcur = 2;  // Força a ocorrência de evento
+                    case IFFileExistsConstVal.IGNORE_THIS_PROFILE:  // Ignore Profile
+                        EventOcur = EventsOcurreds.FILEEXISTS;  // Força a ocorrência de evento
                         ErMsg = "Ignore This Profile";
                         return (false);
-                    case 4: // Replace Old File
+                    case IFFileExistsConstVal.REPLACE_EXISTING_FILE: // Replace Old File
                         NoShare = true;
                         TratarAppLog("INFO", 0, "Replaces Existing File");
                         break;
-                    case 5: // Create New Name
+                    case IFFileExistsConstVal.RENAME_FILE_N_FILENAME: // Create New Name
                         do
                         {
                             i = i + 1;
@@ -1441,7 +1441,7 @@ namespace FilesProcessor
                         while (System.IO.File.Exists(NewFileName));
                         TratarAppLog("INFO", 0, "Copy File With New Name: \"" + NewFileNamePart + "\"");
                         break;
-                    case 6: // Create New Name With Extension
+                    case IFFileExistsConstVal.RENAME_FILE_FILENAME_N: // Create New Name With Extension
 
                         q = RenamedFileName.IndexOf(".");
                         NewFileNameIde = RenamedFileName.Substring(0, q);
@@ -1459,7 +1459,7 @@ namespace FilesProcessor
                         TratarAppLog("INFO", 0, "Copy File With New Name: \"" + NewFileNamePart + "\"");
                         break;
 
-                    case 7: // Create New Name With Extension And TimeStamp
+                    case IFFileExistsConstVal.RENAME_FILE_TIMESTAMP_FILENAME: // Create New Name With Extension And TimeStamp
                         string tmsp;
 
                         tmsp = BuildTimeStampString(DateTime.Now, "");
@@ -1477,7 +1477,7 @@ namespace FilesProcessor
 
                         TratarAppLog("INFO", 0, "Copy File With New Name: \"" + NewFileNamePart + "\"");
                         break;
-                    case 8:
+                    case IFFileExistsConstVal.RENAME_FILE_FILENAME_TIMESTAMP:
                         // Create New Name With Extension And TimeStamp
 
                         q = RenamedFileName.IndexOf(".");
@@ -1513,7 +1513,7 @@ namespace FilesProcessor
             }
             catch (Exception exc)
             {
-                EventOcur = 1; // Força a ocorrência de erro.
+                EventOcur = EventsOcurreds.ERROR; // Força a ocorrência de erro.
                 ErMsg = exc.Message;
                 return (false);  // Termina execução de método.
             }
@@ -1528,7 +1528,7 @@ namespace FilesProcessor
         /// <returns>bool</returns>
         private bool FilePerformAction_Copy_Rename_Original(FileInfo fileFound, Profile CProfile, out short EventOcur, out string ErMsg)
         {
-            EventOcur = -1;  // Sem erros, faça o q é suposto e depois retorna a acção a fazer em caso de ocorrer evento se esse for o caso
+            EventOcur = EventsOcurreds.NONE;  // Sem erros, faça o q é suposto e depois retorna a acção a fazer em caso de ocorrer evento se esse for o caso
             ErMsg = "";  // Sem Mensagem de Erro. Preenche se necessário acima.
 
             string NewFileName = "";
@@ -1545,7 +1545,7 @@ namespace FilesProcessor
             string NewOriginalFileName = BuildNewFileName(fileFound.Name, RenamePatern);
             if (NewOriginalFileName.Length == 0)
             {
-                EventOcur = 1; // Força a ocorrência de erro
+                EventOcur = EventsOcurreds.ERROR; // Força a ocorrência de erro
                 ErMsg = "Invalid New File Name: \"" + fileFound.Name + "\"";
                 return (false);
             }
@@ -1563,7 +1563,7 @@ namespace FilesProcessor
             bool DirExists = System.IO.Directory.Exists(DestDir);
             if (!DirExists)
             {
-                EventOcur = 1; // Força a ocorrência de erro
+                EventOcur = EventsOcurreds.ERROR; // Força a ocorrência de erro
                 ErMsg = "Invalid Destination Directory:\" " + DestDir + "\"";
                 return (false);  // Termina execução de método.
             }
@@ -1583,23 +1583,23 @@ namespace FilesProcessor
                                 //6: Create New Name With Extension
                                 //7: Create New Name and TimeStamp
                                 //8: Create New Name With Extension and TimeStamp
-                    case 3:  // Abort Process
-                            EventOcur = 2;  // Força a ocorrência de evento
+                    case IFFileExistsConstVal.ABORT_PROCESSING:  // Abort Process
+                            EventOcur = EventsOcurreds.FILEEXISTS;  // Força a ocorrência de evento
                             ErMsg = "Abort Processing";
                             return (false); // Termina execução de método.
-                    case 1: // Ignore File
-                        EventOcur = 2;  // Força a ocorrência de evento
+                    case IFFileExistsConstVal.IGNORE_FILE: // Ignore File
+                        EventOcur = EventsOcurreds.FILEEXISTS;  // Força a ocorrência de evento
                         ErMsg = "Ignore File";
                         return (false);
-                    case 2:  // Ignore Profile
-                        EventOcur = 2;  // Força a ocorrência de evento
+                    case IFFileExistsConstVal.IGNORE_THIS_PROFILE:  // Ignore Profile
+                        EventOcur = EventsOcurreds.FILEEXISTS;  // Força a ocorrência de evento
                         ErMsg = "Ignore This Profile";
                         return (false);
-                    case 4: // Replace Old File
+                    case IFFileExistsConstVal.REPLACE_EXISTING_FILE: // Replace Old File
                         NoShare = true;
                         TratarAppLog("INFO", 0, "Replaces Existing File");
                         break;
-                    case 5: // Create New Name
+                    case IFFileExistsConstVal.RENAME_FILE_N_FILENAME: // Create New Name
                         do
                         {
                             i = i + 1;
@@ -1609,7 +1609,7 @@ namespace FilesProcessor
                         while (System.IO.File.Exists(NewFileName));
                         TratarAppLog("INFO", 0, "Copy File With New Name: \"" + NewFileNamePart + "\"");
                         break;
-                    case 6: // Create New Name With Extension
+                    case IFFileExistsConstVal.RENAME_FILE_FILENAME_N: // Create New Name With Extension
                         NewFileNameExt = fileFound.Extension;
                         NewFileNameIde = fileFound.Name;
                         NewFileNameIde = NewFileNameIde.Substring(0, NewFileNameIde.Length - NewFileNameExt.Length);
@@ -1623,7 +1623,7 @@ namespace FilesProcessor
                         TratarAppLog("INFO", 0, "Copy File With New Name: \"" + NewFileNamePart + "\"");
                         break;
 
-                    case 7: // Create New Name With Extension And TimeStamp
+                    case IFFileExistsConstVal.RENAME_FILE_TIMESTAMP_FILENAME: // Create New Name With Extension And TimeStamp
                         string tmsp;
 
                         tmsp = BuildTimeStampString(DateTime.Now, "");
@@ -1642,7 +1642,7 @@ namespace FilesProcessor
                         TratarAppLog("INFO", 0, "Copy File With New Name: \"" + NewFileNamePart + "\"");
 
                         break;
-                    case 8:
+                    case IFFileExistsConstVal.RENAME_FILE_FILENAME_TIMESTAMP:
                         // Create New Name With Extension And TimeStamp
 
                         NewFileNameExt = fileFound.Extension;
@@ -1676,7 +1676,7 @@ namespace FilesProcessor
             }
             catch (Exception exc)
             {
-                EventOcur = 1; // Força a ocorrência de erro.
+                EventOcur = EventsOcurreds.ERROR; // Força a ocorrência de erro.
                 ErMsg = exc.Message;
                 return (false);  // Termina execução de método.
             }
@@ -1710,23 +1710,23 @@ namespace FilesProcessor
                                 //6: Create New Name With Extension
                                 //7: Create New Name and TimeStamp
                                 //8: Create New Name With Extension and TimeStamp
-                    case 3:  // Abort Process
-                        EventOcur = 2;  // Força a ocorrência de evento
+                    case IFFileExistsConstVal.ABORT_PROCESSING:  // Abort Process
+                        EventOcur = EventsOcurreds.FILEEXISTS;  // Força a ocorrência de evento
                         ErMsg = "Abort Processing";
                         return (false); // Termina execução de método.
-                    case 1: // Ignore File
-                        EventOcur = 2;  // Força a ocorrência de evento
+                    case IFFileExistsConstVal.IGNORE_FILE: // Ignore File
+                        EventOcur = EventsOcurreds.FILEEXISTS;  // Força a ocorrência de evento
                         ErMsg = "Ignore File";
                         return (false);
-                    case 2:  // Ignore Profile
-                        EventOcur = 2;  // Força a ocorrência de evento
+                    case IFFileExistsConstVal.IGNORE_THIS_PROFILE:  // Ignore Profile
+                        EventOcur = EventsOcurreds.FILEEXISTS;  // Força a ocorrência de evento
                         ErMsg = "Ignore This Profile";
                         return (false);
-                    case 4: // Replace Old File
+                    case IFFileExistsConstVal.REPLACE_EXISTING_FILE: // Replace Old File
                         NoShare = true;
                         TratarAppLog("INFO", 0, "Replaces Existing File");
                         break;
-                    case 5: // Create New Name
+                    case IFFileExistsConstVal.RENAME_FILE_N_FILENAME: // Create New Name
                         do
                         {
                             i = i + 1;
@@ -1736,7 +1736,7 @@ namespace FilesProcessor
                         while (System.IO.File.Exists(NewOriginalFullName));
                         TratarAppLog("INFO", 0, "Rename File to: \"" + NewFileNamePart + "\"");
                         break;
-                    case 6: // Create New Name With Extension
+                    case IFFileExistsConstVal.RENAME_FILE_FILENAME_N: // Create New Name With Extension
                         do
                         {
                             i = i + 1;
@@ -1747,7 +1747,7 @@ namespace FilesProcessor
                         TratarAppLog("INFO", 0, "Rename File to: \"" + NewFileNamePart + "\"");
                         break;
 
-                    case 7: // Create New Name With Extension And TimeStamp
+                    case IFFileExistsConstVal.RENAME_FILE_TIMESTAMP_FILENAME: // Create New Name With Extension And TimeStamp
                         string tmsp;
 
                         tmsp = BuildTimeStampString(DateTime.Now, "");
@@ -1766,7 +1766,7 @@ namespace FilesProcessor
                         TratarAppLog("INFO", 0, "Rename File to: \"" + NewFileNamePart + "\"");
                         break;
 
-                    case 8:
+                    case IFFileExistsConstVal.RENAME_FILE_FILENAME_TIMESTAMP:
                         // Create New Name With Extension And TimeStamp
                         
                         q = NewOriginalFileName.IndexOf(".");
@@ -1803,7 +1803,7 @@ namespace FilesProcessor
             }
             catch (Exception exc)
             {
-                EventOcur = 1; // Força a ocorrência de erro.
+                EventOcur = EventsOcurreds.ERROR; // Força a ocorrência de erro.
                 ErMsg = exc.Message;
                 return (false);  // Termina execução de método.
             }
@@ -1819,7 +1819,7 @@ namespace FilesProcessor
         /// <returns>bool</returns>
         private bool FilePerformAction_Move(FileInfo fileFound, Profile CProfile, out short EventOcur, out string ErMsg)
         {
-            EventOcur = -1;  // Sem erros, faça o q é suposto e depois retorna a acção a fazer em caso de ocorrer evento se esse for o caso
+            EventOcur = EventsOcurreds.NONE;  // Sem erros, faça o q é suposto e depois retorna a acção a fazer em caso de ocorrer evento se esse for o caso
             ErMsg = "";  // Sem Mensagem de Erro. Preenche se necessário acima.
 
             string NewFileNamePart = "";
@@ -1840,7 +1840,7 @@ namespace FilesProcessor
             bool DirExists = System.IO.Directory.Exists(DestDir);
             if (!DirExists)
             {
-                EventOcur = 1; // Força a ocorrência de erro
+                EventOcur = EventsOcurreds.ERROR; // Força a ocorrência de erro
                 ErMsg = "Invalid Destination Directory:\" " + DestDir + "\"";
                 return (false);  // Termina execução de método.
             }
@@ -1859,23 +1859,23 @@ namespace FilesProcessor
                                 //6: Create New Name With Extension
                                 //7: Create New Name and TimeStamp
                                 //8: Create New Name With Extension and TimeStamp
-                    case 3:  // Abort Process
-                            EventOcur = 2;  // Força a ocorrência de evento
+                    case IFFileExistsConstVal.ABORT_PROCESSING:  // Abort Process
+                            EventOcur = EventsOcurreds.FILEEXISTS;  // Força a ocorrência de evento
                             ErMsg = "Abort Processing";
                             return (false); // Termina execução de método.
-                    case 1: //Ignore File
-                        EventOcur = 2;  // Força a ocorrência de evento
+                    case IFFileExistsConstVal.IGNORE_FILE: //Ignore File
+                        EventOcur = EventsOcurreds.FILEEXISTS;  // Força a ocorrência de evento
                         ErMsg = "Ignore File";
                         return (false);
-                    case 2:  // Ignore Profile
-                        EventOcur = 2;  // Força a ocorrência de evento
+                    case IFFileExistsConstVal.IGNORE_THIS_PROFILE:  // Ignore Profile
+                        EventOcur = EventsOcurreds.FILEEXISTS;  // Força a ocorrência de evento
                         ErMsg = "Ignore This Profile";
                         return (false);
-                    case 4: // Replace Old File
+                    case IFFileExistsConstVal.REPLACE_EXISTING_FILE: // Replace Old File
                         NoShare = true;
                         TratarAppLog("INFO", 0, "Replaces Existing File");
                         break;
-                    case 5: // Create New Name
+                    case IFFileExistsConstVal.RENAME_FILE_N_FILENAME: // Create New Name
                         do
                         {
                             i = i + 1;
@@ -1885,7 +1885,7 @@ namespace FilesProcessor
                         while (System.IO.File.Exists(NewFileName));
                         TratarAppLog("INFO", 0, "New File Name: \"" + NewFileNamePart + "\"");
                         break;
-                    case 6: // Create New Name With Extension
+                    case IFFileExistsConstVal.RENAME_FILE_FILENAME_N: // Create New Name With Extension
                         NewFileNameExt = fileFound.Extension;
                         NewFileNameIde = fileFound.Name;
                         NewFileNameIde = NewFileNameIde.Substring(0, NewFileNameIde.Length - NewFileNameExt.Length);
@@ -1899,7 +1899,7 @@ namespace FilesProcessor
                         TratarAppLog("INFO", 0, "New File Name: \"" + NewFileNamePart + "\"");
                         break;
 
-                    case 7: // Create New Name With Extension And TimeStamp
+                    case IFFileExistsConstVal.RENAME_FILE_TIMESTAMP_FILENAME: // Create New Name With Extension And TimeStamp
                         string tmsp;
 
                         tmsp = BuildTimeStampString(DateTime.Now, "");
@@ -1918,7 +1918,7 @@ namespace FilesProcessor
                         TratarAppLog("INFO", 0, "New File Name: \"" + NewFileNamePart + "\"");
 
                         break;
-                    case 8:
+                    case IFFileExistsConstVal.RENAME_FILE_FILENAME_TIMESTAMP:
                         // Create New Name With Extension And TimeStamp
 
                         NewFileNameExt = fileFound.Extension;
@@ -1955,7 +1955,7 @@ namespace FilesProcessor
             }
             catch (Exception exc)
             {
-                EventOcur = 1; // Força a ocorrência de erro.
+                EventOcur = EventsOcurreds.ERROR; // Força a ocorrência de erro.
                 ErMsg = exc.Message;
                 return (false);  // Termina execução de método.
             }
@@ -1970,7 +1970,7 @@ namespace FilesProcessor
         /// <returns>bool</returns>
         private bool FilePerformAction_Move_Rename(FileInfo fileFound, Profile CProfile, out short EventOcur, out string ErMsg)
         {
-            EventOcur = -1;  // Sem erros, faça o q é suposto e depois retorna a acção a fazer em caso de ocorrer evento se esse for o caso
+            EventOcur = EventsOcurreds.NONE;  // Sem erros, faça o q é suposto e depois retorna a acção a fazer em caso de ocorrer evento se esse for o caso
             ErMsg = "";  // Sem Mensagem de Erro. Preenche se necessário acima.
 
             string NewFileNamePart = "";
@@ -1988,7 +1988,7 @@ namespace FilesProcessor
             string RenamedFileName = BuildNewFileName(fileFound.Name, RenamePatern);
             if (RenamedFileName.Length == 0)
             {
-                EventOcur = 1; // Força a ocorrência de erro
+                EventOcur = EventsOcurreds.ERROR; // Força a ocorrência de erro
                 ErMsg = "Invalid New File Name: \"" + fileFound.Name + "\"";
                 return (false);
             }
@@ -2001,7 +2001,7 @@ namespace FilesProcessor
             bool DirExists = System.IO.Directory.Exists(DestDir);
             if (!DirExists)
             {
-                EventOcur = 1; // Força a ocorrência de erro
+                EventOcur = EventsOcurreds.ERROR; // Força a ocorrência de erro
                 ErMsg = "Invalid Destination Directory:\" " + DestDir + "\"";
                 return (false);  // Termina execução de método.
             }
@@ -2021,23 +2021,23 @@ namespace FilesProcessor
                                 //6: Create New Name With Extension
                                 //7: Create New Name and TimeStamp
                                 //8: Create New Name With Extension and TimeStamp
-                    case 3:  // Abort Process
-                            EventOcur = 2;  // Força a ocorrência de evento
+                    case IFFileExistsConstVal.ABORT_PROCESSING:  // Abort Process
+                            EventOcur = EventsOcurreds.FILEEXISTS;  // Força a ocorrência de evento
                             ErMsg = "Abort Processing";
                             return (false); // Termina execução de método.
-                    case 1: // Ignore File
-                        EventOcur = 2;  // Força a ocorrência de evento
+                    case IFFileExistsConstVal.IGNORE_FILE: // Ignore File
+                        EventOcur = EventsOcurreds.FILEEXISTS;  // Força a ocorrência de evento
                         ErMsg = "Ignore File";
                         return (false);
-                    case 2:  // Ignore Profile
-                        EventOcur = 2;  // Força a ocorrência de evento
+                    case IFFileExistsConstVal.IGNORE_THIS_PROFILE:  // Ignore Profile
+                        EventOcur = EventsOcurreds.FILEEXISTS;  // Força a ocorrência de evento
                         ErMsg = "Ignore This Profile";
                         return (false);
-                    case 4: // Replace Old File
+                    case IFFileExistsConstVal.REPLACE_EXISTING_FILE: // Replace Old File
                         NoShare = true;
                         TratarAppLog("INFO", 0, "Replaces Existing File");
                         break;
-                    case 5: // Create New Name
+                    case IFFileExistsConstVal.RENAME_FILE_N_FILENAME: // Create New Name
                         do
                         {
                             i = i + 1;
@@ -2047,7 +2047,7 @@ namespace FilesProcessor
                         while (System.IO.File.Exists(NewFileName));
                         TratarAppLog("INFO", 0, "New File Name: \"" + NewFileNamePart + "\"");
                         break;
-                    case 6: // Create New Name With Extension
+                    case IFFileExistsConstVal.RENAME_FILE_FILENAME_N: // Create New Name With Extension
 
                         q = RenamedFileName.IndexOf(".");
                         NewFileNameIde = RenamedFileName.Substring(0, q);
@@ -2065,7 +2065,7 @@ namespace FilesProcessor
                         TratarAppLog("INFO", 0, "New File Name: \"" + NewFileNamePart + "\"");
                         break;
 
-                    case 7: // Create New Name With Extension And TimeStamp
+                    case IFFileExistsConstVal.RENAME_FILE_TIMESTAMP_FILENAME: // Create New Name With Extension And TimeStamp
                         string tmsp;
 
                         tmsp = BuildTimeStampString(DateTime.Now, "");
@@ -2083,7 +2083,7 @@ namespace FilesProcessor
 
                         TratarAppLog("INFO", 0, "New File Name: \"" + NewFileNamePart + "\"");
                         break;
-                    case 8:
+                    case IFFileExistsConstVal.RENAME_FILE_FILENAME_TIMESTAMP:
                         // Create New Name With Extension And TimeStamp
 
                         q = RenamedFileName.IndexOf(".");
@@ -2121,7 +2121,7 @@ namespace FilesProcessor
             }
             catch (Exception exc)
             {
-                EventOcur = 1; // Força a ocorrência de erro.
+                EventOcur = EventsOcurreds.ERROR; // Força a ocorrência de erro.
                 ErMsg = exc.Message;
                 return (false);  // Termina execução de método.
             }
@@ -2136,7 +2136,7 @@ namespace FilesProcessor
         /// <returns>bool</returns>
         private bool FilePerformAction_Delete(FileInfo fileFound, Profile CProfile, out short EventOcur, out string ErMsg)
         {
-            EventOcur = -1;  // Sem erros, faça o q é suposto e depois retorna a acção a fazer em caso de ocorrer evento se esse for o caso
+            EventOcur = EventsOcurreds.NONE;  // Sem erros, faça o q é suposto e depois retorna a acção a fazer em caso de ocorrer evento se esse for o caso
             ErMsg = "";  // Sem Mensagem de Erro. Preenche se necessário acima.
 
             TratarAppLog("INFO", 0, "Delete File");
@@ -2147,7 +2147,7 @@ namespace FilesProcessor
             }
             catch (Exception exc)
             {
-                EventOcur = 1; // Força a ocorrência de erro.
+                EventOcur = EventsOcurreds.ERROR; // Força a ocorrência de erro.
                 ErMsg = exc.Message;
                 return (false);  // Termina execução de método.
             }
@@ -2329,8 +2329,8 @@ namespace FilesProcessor
             // codes -100, -101 or -102. Real profiles are at indexes 1 through ID.
             switch (Profile_List[0].ID)
             {
-                case -100:
-                case -102:
+                case ConfigStatusValues.FileGeneralError:
+                case ConfigStatusValues.FileFormatError:
                     string fpath = AppPath;
                     if (!fpath.EndsWith("\\"))
                         fpath = fpath + "\\";
@@ -2351,7 +2351,7 @@ namespace FilesProcessor
 
                     return (false);
                 default:
-                    if ((Profile_List[0].ID == 0) || (Profile_List[0].ID == -101)) // Não tem perfis configurados
+                    if ((Profile_List[0].ID == 0) || (Profile_List[0].ID == ConfigStatusValues.FileNotFound)) // Não tem perfis configurados
                     {
                         if (_RMode != 2)
                         {
@@ -2651,11 +2651,11 @@ namespace FilesProcessor
             // The temporary log is cut down to its last 20000 lines before it is shown. For
             // example, with 20500 lines, indexes 500 through 20499 are kept and the file is
             // rewritten with them.
-            if (TotalLinhas > 20000)
+            if (TotalLinhas > ProgramConst.TMP_LOG_FILE_MAX_LINES)
             {
-                arr2 = new string[20000];
+                arr2 = new string[ProgramConst.TMP_LOG_FILE_MAX_LINES];
                 j = 0;
-                for (i = (TotalLinhas - 20000); i <= (TotalLinhas - 1); i++)
+                for (i = (TotalLinhas - ProgramConst.TMP_LOG_FILE_MAX_LINES); i <= (TotalLinhas - 1); i++)
                 {
                     arr2[j] = arr[i];
                     j = j + 1;
