@@ -73,7 +73,7 @@ namespace FilesProcessor
                         
             // Only EditMode 1 assigns the ID from CurProfileN. In every other mode the profile
             // keeps its existing ID.
-            if (_EditMode == 1)
+            if (_EditMode == EditModes.ADD)
             {
                 _Profile.ID = _CurProfileN;
             }
@@ -215,88 +215,88 @@ namespace FilesProcessor
 		        ConditionVal=_Profile.FCondition[i].ConditionValue;
 		        switch(_Profile.FCondition[i].condition)
 		        {
-			        case 0:
+			        case ConditionsConstVal.FILE_DATE:
 				        ConditionText="File Date";
 				        break;
-			        case 1:
+			        case ConditionsConstVal.FILE_TIME:
 				        ConditionText="File Time";
 				        break;
-			        case 2:
+			        case ConditionsConstVal.FILE_DATETIME:
 				        ConditionText="File Date Time";
 				        break;
-			        case 3:		
+			        case ConditionsConstVal.FILE_SIZE:		
 				        ConditionText="File Size";
 				        break;
-			        case 4:		
+			        case ConditionsConstVal.FILE_CONTENTS:		
 				        ConditionText="File Contens";
 				        break;
 		        }
 		        switch(_Profile.FCondition[i].ConditionOperator)
 		        {
-			        case 0:
+			        case ConditionsOperConstVal.EQUALS:
 				        ConditionText=ConditionText+" is equal to";
 				        break;
-			        case 1:
+			        case ConditionsOperConstVal.NOT_EQUAL:
 				        ConditionText=ConditionText+" is not equal to";
 				        break;
-			        case 2:	
+			        case ConditionsOperConstVal.LESS:	
 				        ConditionText=ConditionText+" is less than";
 				        break;
-			        case 3:	
+			        case ConditionsOperConstVal.LESS_EQUAL:	
 				        ConditionText=ConditionText+" is less than or equal to";
 				        break;
-			        case 4:		
+			        case ConditionsOperConstVal.GREATER:		
 				        ConditionText=ConditionText+" is greater than";
 				        break;
-			        case 5:	
+			        case ConditionsOperConstVal.GREATER_EQUAL:	
 				        ConditionText=ConditionText+" is greater than or equal to";
 				        break;
-			        case 6:		
+			        case ConditionsOperConstVal.FILE_CONTAIN:		
 				        ConditionText=ConditionText+" contain";
 				        break;
-			        case 7:	
+			        case ConditionsOperConstVal.FILE_NOT_CONTAIN:	
 				        ConditionText=ConditionText+" does not contain";
 				        break;
 		        }
 		        switch(_Profile.FCondition[i].ConditionValueType)
 		        {
-			        case 0:
+			        case ConditionsValTypeConstVal.SPECIFIED_DATE:
 				        ConditionText=ConditionText+" Date";
 				        break;
-			        case 1:
+			        case ConditionsValTypeConstVal.CURDATE:
 				        ConditionText=ConditionText+" Current Date";
 				        break;
-			        case 2:
+			        case ConditionsValTypeConstVal.CURDATE_PLUS:
 				        // For example, condition 0, operator 2, value type 2 and value "5" give
 				        // "File Date is less than Current Date + 5 Days".
 				        ConditionText=ConditionText+" Current Date +";
 				        ConditionVal=ConditionVal+" Days";
 				        break;
-			        case 3:
+			        case ConditionsValTypeConstVal.CURDATE_MINUS:
 				        ConditionText=ConditionText+" Current Date -";
 				        ConditionVal=ConditionVal+" Days";
 				        break;
-			        case 4:
+			        case ConditionsValTypeConstVal.SPECIFIED_TIME:
 				        ConditionText=ConditionText+" Time";
 				        break;
-			        case 5:
+			        case ConditionsValTypeConstVal.CURTIME:
 				        ConditionText=ConditionText+" Current Time";
 				        break;
-			        case 6:
+			        case ConditionsValTypeConstVal.CURTIME_PLUS:
 				        ConditionText=ConditionText+" Current Time +";
 				        ConditionVal=ConditionVal+" Hours:Minutes:Seconds";
 				        break;
-			        case 7:
+			        case ConditionsValTypeConstVal.CURTIME_MINUS:
 				        ConditionText=ConditionText+" Current Time -";
 				        ConditionVal=ConditionVal+" Hours:Minutes:Seconds";
 				        break;
-			        case 8:
+			        case ConditionsValTypeConstVal.SPECIFIED_DATETIME:
 				        ConditionText=ConditionText+" Date Time";
 				        break;
-			        case 9:
+			        case ConditionsValTypeConstVal.CURDATETIME:
 				        ConditionText=ConditionText+" Current Date Time";
 				        break;
-			        case 10:
+			        case ConditionsValTypeConstVal.CURDATETIME_PLUS:
 				        ConditionText=ConditionText + " Current Date Time +";
 				        int p=ConditionVal.IndexOf("<>");
 				        string a=ConditionVal.Substring(0,p);
@@ -307,7 +307,7 @@ namespace FilesProcessor
 				        string b=ConditionVal.Substring(p+2,8);
 				        ConditionVal=a+" Days And " +b+" Hours:Minutes:Seconds";
 				        break;
-			        case 11:
+			        case ConditionsValTypeConstVal.CURDATETIME_MINUS:
 				        ConditionText=ConditionText + " Current Date Time -";
 				        int r=ConditionVal.IndexOf("<>");
 				        string c=ConditionVal.Substring(0,r);
@@ -316,25 +316,25 @@ namespace FilesProcessor
 				        string d=ConditionVal.Substring(r+2,8);
 				        ConditionVal=c+" Days And " +d+" Hours:Minutes:Seconds";
 				        break;		
-			        case 12:
+			        case ConditionsValTypeConstVal.BYTES:
 				        // The unit word comes before the number. For example, condition 3,
 				        // operator 4, value type 13 and value "10" give "File Size is greater than
 				        // KB 10".
 				        ConditionText=ConditionText+" Bytes";
 				        break;
-			        case 13:
+			        case ConditionsValTypeConstVal.KB:
 				        ConditionText=ConditionText+" KB";
 				        break;
-			        case 14:
+			        case ConditionsValTypeConstVal.MB:
 				        ConditionText=ConditionText+" MB";
 				        break;
-			        case 15:
+			        case ConditionsValTypeConstVal.GB:
 				        ConditionText=ConditionText+" GB";
 				        break;
-			        case 16:
+			        case ConditionsValTypeConstVal.TEXT:
 				        ConditionText=ConditionText+" Text";
 				        break;
-			        case 17:
+			        case ConditionsValTypeConstVal.ASCII:
 				        ConditionText=ConditionText+" ASCII";
 				        break;
 		        }
@@ -379,7 +379,7 @@ namespace FilesProcessor
             string Fil="";
             Frm_FileFilter FileFilter = new Frm_FileFilter();
             FileFilter.FileFilter = Fil;
-            FileFilter.EditMode = 1;
+            FileFilter.EditMode = EditModes.ADD;
             FileFilter.ShowDialog();
             if (!FileFilter.FrmCanceled)
             {
@@ -407,7 +407,7 @@ namespace FilesProcessor
 	
             Frm_FileFilter FileFilter = new Frm_FileFilter();
             FileFilter.FileFilter = Fil;
-            FileFilter.EditMode = 2;
+            FileFilter.EditMode = EditModes.EDIT;
             FileFilter.ShowDialog();
             if (!FileFilter.FrmCanceled)
             {
@@ -445,7 +445,7 @@ namespace FilesProcessor
         {
             Frm_Edit_Conditions Conditions = new Frm_Edit_Conditions();
             FileFilterConditions NFCon = new FileFilterConditions();
-            Conditions.EditMode = 1;
+            Conditions.EditMode = EditModes.ADD;
             Conditions.ShowDialog();
             if (!Conditions.FrmCanceled)
             {
@@ -476,7 +476,7 @@ namespace FilesProcessor
             // the copy replaces the entry at the same index.
             Cond.Copy(_Profile.FCondition[LVIndex]);
             Frm_Edit_Conditions Conditions = new Frm_Edit_Conditions();
-            Conditions.EditMode = 2;
+            Conditions.EditMode = EditModes.EDIT;
             Conditions.CurCondition = Cond;
             Conditions.ShowDialog();
             if (!Conditions.FrmCanceled)

@@ -109,7 +109,7 @@ namespace FilesProcessor
             this.Load_CBO_Conditons();
             // Passing -1 hits the default branch of both loaders, which only clears their
             // DataSource and leaves the lists empty.
-            if (this._EditMode == 1)
+            if (this._EditMode == EditModes.ADD)
             {
                 this.CBO_Conditon.SelectedIndex = -1;
                 this.Load_CBO_ConditonsOperator(-1);
@@ -188,10 +188,10 @@ namespace FilesProcessor
             ArrayList items = new ArrayList();
             switch (Cond)
             {
-                case 0:
-                case 1:
-                case 2:
-                case 3:
+                case ConditionsConstVal.FILE_DATE:
+                case ConditionsConstVal.FILE_TIME:
+                case ConditionsConstVal.FILE_DATETIME:
+                case ConditionsConstVal.FILE_SIZE:
                     items.Add(new CB_Txt_Val("0", "is equal to"));
                     items.Add(new CB_Txt_Val("1", "is not equal to"));
                     items.Add(new CB_Txt_Val("2", "is less than"));
@@ -199,7 +199,7 @@ namespace FilesProcessor
                     items.Add(new CB_Txt_Val("4", "is greater than"));
                     items.Add(new CB_Txt_Val("5", "is greater than or equal to"));
                     break;
-                case 4:
+                case ConditionsConstVal.FILE_CONTENTS:
                     items.Add(new CB_Txt_Val("6", "contain"));
                     items.Add(new CB_Txt_Val("7", "does not contain"));
                     break;
@@ -222,31 +222,31 @@ namespace FilesProcessor
             ArrayList items = new ArrayList();
             switch (Cond)
             {
-                case 0:
+                case ConditionsConstVal.FILE_DATE:
                     items.Add(new CB_Txt_Val("0", "Date"));
                     items.Add(new CB_Txt_Val("1", "Current Date"));
                     items.Add(new CB_Txt_Val("2", "Current Date +"));
                     items.Add(new CB_Txt_Val("3", "Current Date -"));
                     break;
-                case 1:
+                case ConditionsConstVal.FILE_TIME:
                     items.Add(new CB_Txt_Val("4", "Time"));
                     items.Add(new CB_Txt_Val("5", "Current Time"));
                     items.Add(new CB_Txt_Val("6", "Current Time +"));
                     items.Add(new CB_Txt_Val("7", "Current Time -"));
                     break;
-                case 2:
+                case ConditionsConstVal.FILE_DATETIME:
                     items.Add(new CB_Txt_Val("8", "Date Time"));
                     items.Add(new CB_Txt_Val("9", "Current Date Time"));
                     items.Add(new CB_Txt_Val("10", "Current Date Time +"));
                     items.Add(new CB_Txt_Val("11", "Current Date Time -"));
                     break;
-                case 3:
+                case ConditionsConstVal.FILE_SIZE:
                     items.Add(new CB_Txt_Val("12", "Bytes"));
                     items.Add(new CB_Txt_Val("13", "KB"));
                     items.Add(new CB_Txt_Val("14", "MB"));
                     items.Add(new CB_Txt_Val("15", "GB"));
                     break;
-                case 4:
+                case ConditionsConstVal.FILE_CONTENTS:
                     items.Add(new CB_Txt_Val("16", "Text"));
                     items.Add(new CB_Txt_Val("17", "ASCII"));
                     break;
@@ -464,22 +464,22 @@ namespace FilesProcessor
             string text = this.TXT_ConditionValue.Text.Trim();
             switch (valueType)
             {
-                case 0:
+                case ConditionsValTypeConstVal.SPECIFIED_DATE:
                     {
                         this.TXT_Final_Value.Text = dateText;
                         return true;
                     }
-                case 1:
+                case ConditionsValTypeConstVal.CURDATE:
                 // Current date, current time and current date-time need no value and are stored as
                 // an empty string.
-                case 5:
-                case 9:
+                case ConditionsValTypeConstVal.CURTIME:
+                case ConditionsValTypeConstVal.CURDATETIME:
                     {
                         this.TXT_Final_Value.Text = "";
                         return true;
                     }
-                case 2:
-                case 3:
+                case ConditionsValTypeConstVal.CURDATE_PLUS:
+                case ConditionsValTypeConstVal.CURDATE_MINUS:
                     {
                         short days;
                         // Accepts at most 4 characters that parse as a non-zero short, for example
@@ -494,13 +494,13 @@ namespace FilesProcessor
                         MessageBox.Show("Invalid number of days !", "File Processor System", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return false;
                     }
-                case 4:
+                case ConditionsValTypeConstVal.SPECIFIED_TIME:
                     {
                         this.TXT_Final_Value.Text = timeText;
                         return true;
                     }
-                case 6:
-                case 7:
+                case ConditionsValTypeConstVal.CURTIME_PLUS:
+                case ConditionsValTypeConstVal.CURTIME_MINUS:
                     {
                         // A zero time offset is rejected.
                         if (timeIsZero)
@@ -512,13 +512,13 @@ namespace FilesProcessor
                         this.TXT_Final_Value.Text = timeText;
                         return true;
                     }
-                case 8:
+                case ConditionsValTypeConstVal.SPECIFIED_DATETIME:
                     {
                         this.TXT_Final_Value.Text = dateText + " " + timeText;
                         return true;
                     }
-                case 10:
-                case 11:
+                case ConditionsValTypeConstVal.CURDATETIME_PLUS:
+                case ConditionsValTypeConstVal.CURDATETIME_MINUS:
                     {
                         short dayCount = 0;
                         // An empty day count is allowed and counts as 0. Days and time must not
@@ -539,10 +539,10 @@ namespace FilesProcessor
                         MessageBox.Show("Invalid number of days or time !", "File Processor System", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return false;
                     }
-                case 12:
-                case 13:
-                case 14:
-                case 15:
+                case ConditionsValTypeConstVal.BYTES:
+                case ConditionsValTypeConstVal.KB:
+                case ConditionsValTypeConstVal.MB:
+                case ConditionsValTypeConstVal.GB:
                     {
                         int size;
                         // The number must parse as an int. The unit comes from the value type: 12
@@ -557,7 +557,7 @@ namespace FilesProcessor
                         this.TXT_Final_Value.Text = text;
                         return true;
                     }
-                case 16:
+                case ConditionsValTypeConstVal.TEXT:
                     {
                         if (text.Length != 0)
                         {
@@ -569,7 +569,7 @@ namespace FilesProcessor
                         MessageBox.Show("Invalid Text !", "File Processor System", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return false;
                     }
-                case 17:
+                case ConditionsValTypeConstVal.ASCII:
                     {
                         int position = 0;
                         // The codes are separated by ';' and each must be 1-255, for example
@@ -645,7 +645,7 @@ namespace FilesProcessor
             short valueType = Convert.ToInt16(this.CBO_ConditonValueType.SelectedValue);
             switch (valueType)
             {
-                case 0:
+                case ConditionsValTypeConstVal.SPECIFIED_DATE:
                     {
                         // PNL_VAL_POS is a hidden placeholder. Its position, and for contents its
                         // size, is used for whichever input is shown.
@@ -660,8 +660,8 @@ namespace FilesProcessor
                         this.DT_Date.Visible = true;
                         break;
                     }
-                case 2:
-                case 3:
+                case ConditionsValTypeConstVal.CURDATE_PLUS:
+                case ConditionsValTypeConstVal.CURDATE_MINUS:
                     {
                         this.TXT_ConditionValue.MaxLength = 4;
                         this.PNL_Value.Left = this.PNL_VAL_POS.Left;
@@ -676,11 +676,11 @@ namespace FilesProcessor
                         this.PNL_Value.Visible = true;
                         break;
                     }
-                case 4:
-                case 6:
-                case 7:
+                case ConditionsValTypeConstVal.SPECIFIED_TIME:
+                case ConditionsValTypeConstVal.CURTIME_PLUS:
+                case ConditionsValTypeConstVal.CURTIME_MINUS:
                     {
-                        if (valueType != 4)
+                        if (valueType != ConditionsValTypeConstVal.SPECIFIED_TIME)
                         {
                             this.LBL_Time_Unit.Text = "Hours:Minutes:Seconds";
                         }
@@ -697,7 +697,7 @@ namespace FilesProcessor
                         this.PNL_Time.Visible = true;
                         break;
                     }
-                case 8:
+                case ConditionsValTypeConstVal.SPECIFIED_DATETIME:
                     {
                         this.DT_Date.Left = this.PNL_VAL_POS.Left;
                         this.DT_Date.Top = this.PNL_VAL_POS.Top;
@@ -718,8 +718,8 @@ namespace FilesProcessor
                         this.PNL_Time.Visible = true;
                         break;
                     }
-                case 10:
-                case 11:
+                case ConditionsValTypeConstVal.CURDATETIME_PLUS:
+                case ConditionsValTypeConstVal.CURDATETIME_MINUS:
                     {
                         this.PNL_Value.Left = this.PNL_VAL_POS.Left;
                         this.PNL_Value.Top = this.PNL_VAL_POS.Top;
@@ -748,10 +748,10 @@ namespace FilesProcessor
                         this.PNL_Value.Visible = true;
                         break;
                     }
-                case 12:
-                case 13:
-                case 14:
-                case 15:
+                case ConditionsValTypeConstVal.BYTES:
+                case ConditionsValTypeConstVal.KB:
+                case ConditionsValTypeConstVal.MB:
+                case ConditionsValTypeConstVal.GB:
                     {
                         this.PNL_Value.Left = this.PNL_VAL_POS.Left;
                         this.PNL_Value.Top = this.PNL_VAL_POS.Top;
@@ -765,8 +765,8 @@ namespace FilesProcessor
                         this.PNL_Value.Visible = true;
                         break;
                     }
-                case 16:
-                case 17:
+                case ConditionsValTypeConstVal.TEXT:
+                case ConditionsValTypeConstVal.ASCII:
                     {
                         this.PNL_Value.Left = this.PNL_VAL_POS.Left;
                         this.PNL_Value.Top = this.PNL_VAL_POS.Top;
@@ -781,7 +781,7 @@ namespace FilesProcessor
                         {
                             this.TXT_ConditionValue.Text = Val;
                         }
-                        if (valueType == 16)
+                        if (valueType == ConditionsValTypeConstVal.TEXT)
                         {
                             this.LBL_Help.Text = "Indicate Text";
                         }

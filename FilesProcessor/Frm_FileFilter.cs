@@ -56,7 +56,7 @@ namespace FilesProcessor
 			_FrmCanceled=true;
 			this.Text="File Processor System - File Name Pattern";
 			// Only edit mode 2 shows the existing pattern; any other mode starts from all files.
-			if (this._EditMode==2){					
+			if (this._EditMode==EditModes.EDIT){					
 				TXT_FileFilter.Text = this._FileFilter;	
 			}else{
 				TXT_FileFilter.Text="*.*";
