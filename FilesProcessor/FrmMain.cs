@@ -65,16 +65,16 @@ namespace FilesProcessor
             // Same unit rules and zero fallback as PrepareTimerManual_AutoStar_Mode.
             if (CFS.CicleProcessingIntervalVal == 0)
             {
-                CFS.CicleProcessingInterval = 1;
+                CFS.CicleProcessingInterval = CicleProcessingInterval.MINUTES;
                 CFS.CicleProcessingIntervalVal = 10;
             }
             switch (CFS.CicleProcessingInterval)
             {
-                case 0: Inv = CFS.CicleProcessingIntervalVal * 1000;
+                case CicleProcessingInterval.SECONDS: Inv = CFS.CicleProcessingIntervalVal * 1000;
                     break;
-                case 1: Inv = (CFS.CicleProcessingIntervalVal * 60) * 1000;
+                case CicleProcessingInterval.MINUTES: Inv = (CFS.CicleProcessingIntervalVal * 60) * 1000;
                     break;
-                case 2: Inv = ((CFS.CicleProcessingIntervalVal * 60) * 60) * 1000;
+                case CicleProcessingInterval.HOURS: Inv = ((CFS.CicleProcessingIntervalVal * 60) * 60) * 1000;
                     break;
                 default: Inv = 600000; //10 min
                     break;
@@ -155,18 +155,18 @@ namespace FilesProcessor
             // rejects zero.
             if (CFS.CicleProcessingIntervalVal == 0)
             {
-                CFS.CicleProcessingInterval = 1;
+                CFS.CicleProcessingInterval = CicleProcessingInterval.MINUTES;
                 CFS.CicleProcessingIntervalVal = 10;
             }
             // Unit 0 is seconds, 1 minutes, 2 hours, e.g. unit 2, value 3 = 3*60*60*1000 =
             // 10800000 ms. An int holds hour values only up to 596.
             switch (CFS.CicleProcessingInterval)
             {
-                case 0: Inv = CFS.CicleProcessingIntervalVal * 1000;
+                case CicleProcessingInterval.SECONDS: Inv = CFS.CicleProcessingIntervalVal * 1000;
                     break;
-                case 1: Inv = (CFS.CicleProcessingIntervalVal * 60) * 1000;
+                case CicleProcessingInterval.MINUTES: Inv = (CFS.CicleProcessingIntervalVal * 60) * 1000;
                     break;
-                case 2: Inv = ((CFS.CicleProcessingIntervalVal * 60) * 60) * 1000;
+                case CicleProcessingInterval.HOURS: Inv = ((CFS.CicleProcessingIntervalVal * 60) * 60) * 1000;
                     break;
                 default: Inv = 600000; //10 min
                     break;

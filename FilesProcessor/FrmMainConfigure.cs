@@ -41,7 +41,7 @@ namespace FilesProcessor
             Frm_EditProfile F = new Frm_EditProfile();
             NewProfile.ID = 0;//rest value
             F.CurProfile = NewProfile;
-            F.EditMode = 1;
+            F.EditMode = EditModes.ADD;
             // The new profile's number is the current count plus one, so it matches the 1-based
             // slot it is appended to.
             F.CurProfileN = Convert.ToInt16(Profile_List[0].ID + 1);
@@ -88,7 +88,7 @@ namespace FilesProcessor
             // CurProfile is a copy, so a cancelled edit leaves the list entry unchanged.
             Frm_EditProfile F = new Frm_EditProfile();
             F.CurProfile = CurProfile;
-            F.EditMode = 2;
+            F.EditMode = EditModes.EDIT;
             // The profile number is 1-based, which matches its slot in Profile_List.
             F.CurProfileN = Convert.ToInt16(curIndex + 1);
             F.ShowDialog();
@@ -471,7 +471,7 @@ namespace FilesProcessor
             //Save
             ConfFunctions CF = new ConfFunctions();
             Int16 i = CF.SaveGlobalConfig(this.AppPath, G);
-            if (i != 1)
+            if (i != ConfigStatusValues.OK)
             {
                 return false;
             }
@@ -489,7 +489,7 @@ namespace FilesProcessor
             // These IDs in the header slot mean there is no profile to read. The count is reset to
             // 0 and the list view stays empty, but slot 0 is kept so Add can still read and bump
             // the count.
-            if (val == -102 || val == -101 || val == -100 || val == 0)//No Profile to Read: reset profile count
+            if (val == ConfigStatusValues.FileFormatError || val == ConfigStatusValues.FileNotFound || val == ConfigStatusValues.FileGeneralError || val == 0)//No Profile to Read: reset profile count
             {
                 Profile_List[0].ID = 0;
                 return;
@@ -659,7 +659,7 @@ namespace FilesProcessor
             ConfFunctions CF = new ConfFunctions();
             short rere = 1;
             rere = CF.SaveProfiles(AppPath,this.Profile_List);
-            if (rere != 1)
+            if (rere != ConfigStatusValues.OK)
             {
                 return;
             }

@@ -92,13 +92,13 @@ namespace FilesProcessorService
 			// 1000 = 300000 ms.
 			switch(GlobalConfigProcess.CicleProcessingInterval)
 			{				
-				case 0:
+				case CicleProcessingInterval.SECONDS:
 						TimerInterval= GlobalConfigProcess.CicleProcessingIntervalVal * 1000;
 						break;
-				case 1:
+				case CicleProcessingInterval.MINUTES:
 						TimerInterval= GlobalConfigProcess.CicleProcessingIntervalVal * 60 * 1000;
 						break;
-				case 2:
+				case CicleProcessingInterval.HOURS:
 						TimerInterval= GlobalConfigProcess.CicleProcessingIntervalVal * 60 * 60 * 1000;
 						break;
 				default:
