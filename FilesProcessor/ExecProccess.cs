@@ -1052,7 +1052,7 @@ namespace FilesProcessor
             string NewFileNameIde = "";
             string NewFileNamePart = "";
             string NewFileNameExt = "";
-            bool NoShare = false;
+            bool Overwrite = false;
             int i = 0;
 
             string DestDir = CProfile.ActionValue;
@@ -1099,7 +1099,7 @@ namespace FilesProcessor
                     case IFFileExistsConstVal.REPLACE_EXISTING_FILE: // Replace Old File
                         // "Replace" sets the overwrite flag that CopyTo uses. The move actions
                         // delete the old target first instead.
-                        NoShare = true;
+                        Overwrite = true;
                         TratarAppLog("INFO", 0, "Replaces Existing File");
                         break;
                     case IFFileExistsConstVal.RENAME_FILE_N_FILENAME: // Create New Name
@@ -1183,7 +1183,7 @@ namespace FilesProcessor
 
             try
             {
-                fileFound.CopyTo(NewFileName, NoShare);
+                fileFound.CopyTo(NewFileName, Overwrite);
             }
             catch (Exception exc)
             {
@@ -1208,7 +1208,7 @@ namespace FilesProcessor
             string NewFileNameIde = "";
             int q = 0;
             string NewFileNameExt = "";
-            bool NoShare = false;
+            bool Overwrite = false;
             int i = 0;
 
             string NewFileName = "";
@@ -1257,7 +1257,7 @@ namespace FilesProcessor
                         ErMsg = "Ignore This Profile";
                         return (false);
                     case IFFileExistsConstVal.REPLACE_EXISTING_FILE: // Replace Old File
-                        NoShare = true;
+                        Overwrite = true;
                         TratarAppLog("INFO", 0, "Replaces Existing File");
                         break;
                     case IFFileExistsConstVal.RENAME_FILE_N_FILENAME: // Create New Name
@@ -1341,7 +1341,7 @@ namespace FilesProcessor
             {
                 // MoveTo cannot overwrite, so the existing target is deleted before the move,
                 // unless it is this same file (the same name, or one differing only in case).
-                if (NoShare && String.Compare(Path.GetFullPath(NewFileName), fileFound.FullName, true) != 0)
+                if (Overwrite && String.Compare(Path.GetFullPath(NewFileName), fileFound.FullName, true) != 0)
                     System.IO.File.Delete(NewFileName);
                 fileFound.MoveTo(NewFileName);
             }
@@ -1369,7 +1369,7 @@ namespace FilesProcessor
             string NewFileNameIde = "";
             string NewFileNameExt = "";
             int q = 0;
-            bool NoShare = false;
+            bool Overwrite = false;
             int i = 0;
 
             // ActionValue has the form "destination<>pattern". The part before "<>" is the folder
@@ -1428,7 +1428,7 @@ namespace FilesProcessor
                         ErMsg = "Ignore This Profile";
                         return (false);
                     case IFFileExistsConstVal.REPLACE_EXISTING_FILE: // Replace Old File
-                        NoShare = true;
+                        Overwrite = true;
                         TratarAppLog("INFO", 0, "Replaces Existing File");
                         break;
                     case IFFileExistsConstVal.RENAME_FILE_N_FILENAME: // Create New Name
@@ -1509,7 +1509,7 @@ namespace FilesProcessor
 
             try
             {
-                fileFound.CopyTo(NewFileName, NoShare);
+                fileFound.CopyTo(NewFileName, Overwrite);
             }
             catch (Exception exc)
             {
@@ -1535,7 +1535,7 @@ namespace FilesProcessor
             string NewFileNameIde = "";
             string NewFileNamePart = "";
             string NewFileNameExt = "";
-            bool NoShare = false;
+            bool Overwrite = false;
             int i = 0;
 
             int p = CProfile.ActionValue.IndexOf("<>");
@@ -1596,7 +1596,7 @@ namespace FilesProcessor
                         ErMsg = "Ignore This Profile";
                         return (false);
                     case IFFileExistsConstVal.REPLACE_EXISTING_FILE: // Replace Old File
-                        NoShare = true;
+                        Overwrite = true;
                         TratarAppLog("INFO", 0, "Replaces Existing File");
                         break;
                     case IFFileExistsConstVal.RENAME_FILE_N_FILENAME: // Create New Name
@@ -1672,7 +1672,7 @@ namespace FilesProcessor
 
             try
             {
-                fileFound.CopyTo(NewFileName, NoShare);
+                fileFound.CopyTo(NewFileName, Overwrite);
             }
             catch (Exception exc)
             {
@@ -1688,9 +1688,9 @@ namespace FilesProcessor
             if (q >= 0)
                 NewFileNameExt = NewOriginalFileName.Substring(q + 1, NewOriginalFileName.Length - (q + 1));
                 
-            // The name-clash handling starts again here for the rename of the original, so NoShare
+            // The name-clash handling starts again here for the rename of the original, so Overwrite
             // and the counter are reset.
-            NoShare = false;
+            Overwrite = false;
             i = 0;
             TratarAppLog("INFO", 0, "Rename Original File to: \"" + OriginalFileName_FullName + NewOriginalFileName + "\"");
 
@@ -1723,7 +1723,7 @@ namespace FilesProcessor
                         ErMsg = "Ignore This Profile";
                         return (false);
                     case IFFileExistsConstVal.REPLACE_EXISTING_FILE: // Replace Old File
-                        NoShare = true;
+                        Overwrite = true;
                         TratarAppLog("INFO", 0, "Replaces Existing File");
                         break;
                     case IFFileExistsConstVal.RENAME_FILE_N_FILENAME: // Create New Name
@@ -1797,7 +1797,7 @@ namespace FilesProcessor
 
             try
             {
-                if (NoShare && String.Compare(Path.GetFullPath(NewOriginalFullName), fileFound.FullName, true) != 0)
+                if (Overwrite && String.Compare(Path.GetFullPath(NewOriginalFullName), fileFound.FullName, true) != 0)
                     System.IO.File.Delete(NewOriginalFullName);
                 fileFound.MoveTo(NewOriginalFullName);
             }
@@ -1825,7 +1825,7 @@ namespace FilesProcessor
             string NewFileNamePart = "";
             string NewFileNameExt = "";
             string NewFileNameIde = "";
-            bool NoShare = false;
+            bool Overwrite = false;
             int i = 0;
 
             string NewFileName = "";
@@ -1872,7 +1872,7 @@ namespace FilesProcessor
                         ErMsg = "Ignore This Profile";
                         return (false);
                     case IFFileExistsConstVal.REPLACE_EXISTING_FILE: // Replace Old File
-                        NoShare = true;
+                        Overwrite = true;
                         TratarAppLog("INFO", 0, "Replaces Existing File");
                         break;
                     case IFFileExistsConstVal.RENAME_FILE_N_FILENAME: // Create New Name
@@ -1949,7 +1949,7 @@ namespace FilesProcessor
 
             try
             {
-                if (NoShare && String.Compare(Path.GetFullPath(NewFileName), fileFound.FullName, true) != 0)
+                if (Overwrite && String.Compare(Path.GetFullPath(NewFileName), fileFound.FullName, true) != 0)
                     System.IO.File.Delete(NewFileName);
                 fileFound.MoveTo(NewFileName);
             }
@@ -1977,7 +1977,7 @@ namespace FilesProcessor
             string NewFileNameIde = "";
             string NewFileNameExt = "";
             int q = 0;
-            bool NoShare = false;
+            bool Overwrite = false;
             int i = 0;
 
             int p = CProfile.ActionValue.IndexOf("<>");
@@ -2034,7 +2034,7 @@ namespace FilesProcessor
                         ErMsg = "Ignore This Profile";
                         return (false);
                     case IFFileExistsConstVal.REPLACE_EXISTING_FILE: // Replace Old File
-                        NoShare = true;
+                        Overwrite = true;
                         TratarAppLog("INFO", 0, "Replaces Existing File");
                         break;
                     case IFFileExistsConstVal.RENAME_FILE_N_FILENAME: // Create New Name
@@ -2115,7 +2115,7 @@ namespace FilesProcessor
 
             try
             {
-                if (NoShare && String.Compare(Path.GetFullPath(NewFileName), fileFound.FullName, true) != 0)
+                if (Overwrite && String.Compare(Path.GetFullPath(NewFileName), fileFound.FullName, true) != 0)
                     System.IO.File.Delete(NewFileName);
                 fileFound.MoveTo(NewFileName);
             }

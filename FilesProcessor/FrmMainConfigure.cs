@@ -657,9 +657,9 @@ namespace FilesProcessor
                 Profile_List[(LVi.Index + 1)].active = LVi.Checked;            
             }
             ConfFunctions CF = new ConfFunctions();
-            short rere = 1;
-            rere = CF.SaveProfiles(AppPath,this.Profile_List);
-            if (rere != ConfigStatusValues.OK)
+            short SaveStatus = 1;
+            SaveStatus = CF.SaveProfiles(AppPath,this.Profile_List);
+            if (SaveStatus != ConfigStatusValues.OK)
             {
                 return;
             }
